@@ -1,0 +1,142 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.IO;
+using System.ComponentModel;
+using CALVERENCommon.CommonData;
+using CALVERENCommon.CALVERENRegistry;
+using CALVERENCommon.ExceptionLog;
+using CALVERENCommon.CALVERENData;
+using CALVERENCommon.Utilities;
+using Rentadex.Bellelor.Managers.Desktop.FileManagement;
+using CALVERENCommon.Properties;
+using Version = CALVERENCommon.CommonData.Version;
+
+namespace CALVERENCommon.WebServiceInterface
+{
+    public static class UpdateWorker
+    {
+        public static void RunUpdate(LocatorProductClassification targetProductRange)
+        {
+            BackgroundWorker backgroundWorker = new BackgroundWorker();
+            backgroundWorker.DoWork += delegate(object sender, DoWorkEventArgs e)
+            {
+                if (UpdateManagerExecutableAvailable())
+                {
+                    // The update tool is started as a separate process and is not awaited, so the
+                    // configuration check below runs regardless of what the tool does.
+                    new Process { StartInfo = new ProcessStartInfo(Settings.Default.UpdateManagerExecutableFileName) { UseShellExecute = false } }.Start();
+                }
+
+                LocatorProductClassification configUpgradeRange = (LocatorProductClassification)e.Argument;
+                if (ConfigurationUpdatesAvailable(configUpgradeRange))
+                {
+                     // The flag is only stored here; the upgrade itself happens on the next run.
+                     CALVERENRegistry.CALVERENRegistry.Instance.SetConfigurationUpgrade(bool.TrueString);
+                }
+            };
+
+            backgroundWorker.RunWorkerAsync(targetProductRange);
+        }
+
+        internal static bool UpdateManagerExecutableAvailable()
+        {
+            try
+            {
+                // check software versions
+                bool isNewer = false;
+                // Every Version.xml below the local folder counts as one installed product; if
+                // none are found the loop never runs and no update is reported.
+                foreach (CommonData.Version v in Directory.GetFiles(ApplicationFileManagement.GetFolderPath(FolderType.Local), @"Version.xml", SearchOption.AllDirectories).Select(Version.Parse))
+                {
+                    // get server version info for this product
+                    int bit = Utilities.Utilities.Is64BitOperatingSystem() ? 64 : 32;
+                    Int32 versionId = 0;
+                    Int32 internalVersion = 0;
+                    Int32 externalVersion = 0;
+                    Int32 date = 0;
+                    Int32 time = 0;
+                    String link = String.Empty;
+                    String info = String.Empty;
+                    String cleanUpInfo = String.Empty;
+                    int? logoSize, buttonLogoSize;
+                    int r = WebServiceInterface.Instance.GetVersionRecord(v.Product, bit, ref versionId, ref internalVersion, ref externalVersion, ref date, ref time, ref link, ref info, ref cleanUpInfo, out logoSize, out buttonLogoSize);
+                    // A result of -1 means the server was unreachable; it ends the whole check at
+                    // once, even if earlier products were already compared.
+                    if (r == -1)
+                    {
+                        // cn't connect to web
+                        return false;
+                    }
+
+                    // Convert.ToByte and Convert.ToInt16 throw OverflowException when a server
+                    // value is outside their range (for example an external version of 300); the
+                    // catch below then reports no update.
+                    Version szv = new Version(Convert.ToByte(externalVersion), Convert.ToByte(date), Convert.ToInt16(time), versionId, internalVersion, info, link, v.Product, String.Empty, logoSize, buttonLogoSize);
+                    if (szv > v)
+                    {
+                        isNewer = true;
+                        // One newer product is enough to start the update tool, so the remaining
+                        // products are not queried.
+                        break;
+                    }
+                }
+
+                return isNewer;
+            }
+            catch (Exception ex)
+            {
+                // Any failure is logged and treated as no update available.
+                ExceptionLog.ExceptionLog.Instance.Write("UpdateWorker.SoftwareUpdatesAvailable", ex);
+            }
+
+            return false;
+        }
+
+        internal static bool ConfigurationUpdatesAvailable(LocatorProductClassification locatorProductClassification)
+        {
+            try
+            {
+                // check configuration versions
+                bool isNewer = false;
+                // The configuration file must be read first so that ConfigData holds the installed
+                // version of this product range.
+                CALVERENData.CALVERENData.Instance.ReadConfigFile(locatorProductClassification);
+                Version szv = new Version();
+                szv = CALVERENData.CALVERENData.Instance.ConfigData.Version;
+
+                Int32 versionId = 0;
+                Int32 internalVersion = 0;
+                Int32 externalVersion = 0;
+                Int32 date = 0;
+                Int32 time = 0;
+                String link = String.Empty;
+                String info = String.Empty;
+                String cleanUpInfo = String.Empty;
+                int? logoSize, buttonLogoSize;
+                // Passing 0 for the bitness requests the configuration record rather than a 32 or
+                // 64 bit software record.
+                int r = WebServiceInterface.Instance.GetVersionRecord(szv.Product, 0, ref versionId, ref internalVersion, ref externalVersion, ref date, ref time, ref link, ref info, ref cleanUpInfo, out logoSize, out buttonLogoSize);
+                if (r == -1)
+                {
+                    // cn't connect to web
+                    return false;
+                }
+
+                Version szvSoftwareServer = new Version(Convert.ToByte(externalVersion), Convert.ToByte(date), Convert.ToInt16(time), versionId, internalVersion, info, link, szv.Product, String.Empty, logoSize, buttonLogoSize);
+                if (szvSoftwareServer > szv)
+                {
+                    isNewer = true;
+                }
+
+                return isNewer;
+            }
+            catch (Exception ex)
+            {
+                ExceptionLog.ExceptionLog.Instance.Write("UpdateWorker.ConfigurationUpdatesAvailable", ex);
+            }
+
+            return false;
+        }
+    }
+}
