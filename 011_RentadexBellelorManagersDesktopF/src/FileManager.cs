@@ -220,18 +220,35 @@ namespace Rentadex.Bellelor.Managers.Desktop.FileManagement
             switch (folderType)
             {
                 case FolderType.OtherProgramData:
+                case FolderType.RootDataDirectory:
+                case FolderType.Root:
+                case FolderType.CommonFolder:
+                case FolderType.Application:
+                case FolderType.Local:
+                case FolderType.ProductFolder:
+                case FolderType.Install:
+                case FolderType.AppData:
+                case FolderType.ApplicationImages:
+                case FolderType.Working:
+                case FolderType.TempData:
+                case FolderType.SystemMessage:
+                case FolderType.eSurveyCertFolder:
+                case FolderType.Downloads:
                 // Certificate resources share the directory setting of other program data files.
                 // They are told apart only by the subfolder name returned from
                 // GetDataDirectoryRelativeFolderPath.
                 case FolderType.CertificateResources:
                     return OtherProgramDataFilesDataDirectory;
                 case FolderType.CertificatePdfs:
+                case FolderType.Cert:
                     return CertificatePdfsDataDirectory;
                 case FolderType.SerializedLogRecords:
+                case FolderType.LocatorDataDirectory:
                     return SerializedLogRecordsDataDirectory;
                 case FolderType.ErrorLogs:
                     return ErrorLogsDataDirectory;
                 case FolderType.ImportsAndExports:
+                case FolderType.Export:
                     // Imports and exports are always placed under Documents, with no configuration
                     // setting. GetFolderPath may instead bypass this and use the bare user
                     // Documents folder.
@@ -281,6 +298,16 @@ namespace Rentadex.Bellelor.Managers.Desktop.FileManagement
                 case FolderType.OtherProgramData:
                 case FolderType.ErrorLogs:
                 case FolderType.ImportsAndExports:
+                case FolderType.Export:
+                case FolderType.RootDataDirectory:
+                case FolderType.Root:
+                case FolderType.CommonFolder:
+                case FolderType.Application:
+                case FolderType.Local:
+                case FolderType.ProductFolder:
+                case FolderType.Install:
+                case FolderType.AppData:
+                case FolderType.ApplicationImages:
                     // "." makes these folder types resolve to the data directory itself. For
                     // example, combining "C:\\Data" with "." gives "C:\\Data\\.", which the file
                     // system treats as the same folder.
@@ -288,9 +315,17 @@ namespace Rentadex.Bellelor.Managers.Desktop.FileManagement
                 case FolderType.CertificateResources:
                     return CertificateResourcesFolderName;
                 case FolderType.CertificatePdfs:
+                case FolderType.Cert:
                     return ElectronicCertificatesFolderName;
                 case FolderType.SerializedLogRecords:
+                case FolderType.LocatorDataDirectory:
                     return SerializedDataFolderName;
+                case FolderType.Working:
+                case FolderType.TempData:
+                case FolderType.SystemMessage:
+                case FolderType.eSurveyCertFolder:
+                case FolderType.Downloads:
+                    return folderType.ToString();
             }
 
             throw new EnumValueNotSupportedException(folderType);

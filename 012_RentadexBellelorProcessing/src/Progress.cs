@@ -77,17 +77,16 @@ namespace Rentadex.Bellelor.Processing
             // Change, Start and Finish copy this total unchanged, so only the current count varies
             // between derived values.
             TotalProgress = totalProgress;
-            // The equality test runs first so that 0/0 yields 100 instead of dividing by zero, and
-            // so that a finished task always reads exactly 100 even when the division would leave
-            // a repeating fraction. A zero total with a nonzero current count still reaches the
-            // division and throws DivideByZeroException, because decimal division by zero throws.
+            // A zero total reads 100 instead of dividing by zero, and the equality test makes a
+            // finished task always read exactly 100 even when the division would leave a
+            // repeating fraction.
             // Dividing before multiplying keeps the value as a decimal fraction: for 3/10, 100 /
             // 10 = 10, and 10 * 3 = 30. For 1/3, 100 / 3 * 1 gives 33.333… to decimal precision,
             // and ToString rounds it to "33%". The ordering operators compare only this
             // percentage, while equality compares the two counts. So 1/2 and 5/10 are neither less
             // nor greater than each other, and they are also not equal, which makes <= and >=
             // false for that pair.
-            CurrentProgressPercentage = currentProgress == totalProgress ? 100M : 100M / totalProgress * currentProgress;
+            CurrentProgressPercentage = currentProgress == totalProgress || totalProgress == 0 ? 100M : 100M / totalProgress * currentProgress;
         }
 
         /// <summary>
