@@ -190,6 +190,48 @@ namespace CALVERENCommon.USBInterface
 
         #endregion MCASP EDMA3 Constants
 
+        #region Tagged message constants
+
+        /// <summary>
+        /// The tagged messages use the same frame: start of packet (word count), response length,
+        /// message type, then data.
+        /// </summary>
+        public const int    TAG_SOP                     = MESSAGE_LENGTH_INDEX;
+        public const int    TAG_MESSAGE_LENGTH          = MESSAGE_RESPONSE_INDEX;
+        public const int    TAG_MESSAGE_TYPE            = MESSAGE_COMMAND_INDEX;
+        public const int    TAG_MESSAGE_DATA            = MESSAGE_DATA_INDEX;
+        public const int    MESSAGE_LENGTH_3U32         = 3;
+        public const int    MESSAGE_LENGTH_5U32         = 5;
+        public const int    RETURN_CODE_OK              = 0;
+
+        public const int    CANCEL_MESSAGE              = CANCEL_OPERATION;
+        public const int    CANCEL_MESSAGE_RESPONSE     = CANCEL_OPERATION_ACK;
+        public const int    CANCEL_OPERATION_RETURN_CHKSUM_ERROR = MESSAGE_ERROR_BAD_CHECKSUM;
+
+        public const int    USB_RECEIVE_BUFFER_SIZE_U32 = MAX_MESSAGE_SIZE_U32;
+        public const int    USB_RECEIVE_BUFFER_SIZE_U8  = USB_RECEIVE_BUFFER_SIZE_U32 * MESSAGE_WORD_SIZE_BYTES;
+        public const int    READBULKEP2_TIMEOUT_3S      = TRANSFER_TIMEOUT;
+
+        public const int    ECERT_FLASH_SECTOR_READ     = READ_SECURE_DATA;
+        public const int    ECERT_FLASH_SECTOR_WRITE    = WRITE_SECURE_DATA;
+        public const int    GRABSAMPLES_FLASH_SECTOR_READ = FLASH_READ_BLOCK;
+        public const int    TYPE_MEMORY_READ            = FLASH_READ;
+
+        public const int    MMC_INIT_MMC                = EMMC_INITIALISE;
+        public const int    MMC_ERASE_SECTORS           = EMMC_ERASE_SECTORS;
+        public const int    MMC_ERASE_STATUS            = EMMC_ERASE_SECTORS_COMPLETE;
+        /// <summary>
+        /// The erase status answers 1 while the erase runs and 0 once done; it is polled every
+        /// 100 ms, once per sector erased.
+        /// </summary>
+        public const int    EMMC_ERASE_STILL_BUSY       = 1;
+        public const int    EMMC_ERASE_CANCEL           = CANCEL_MESSAGE_RESPONSE;
+        public const int    EMMC_ERASE_DELAY            = 1;
+        public const int    EMMC_WAIT_DELAY_100MS       = 100;
+        public const int    EMMC_FLASH_SECTOR_INVALID   = ERROR_INVALID_SECTOR_TYPE;
+
+        #endregion Tagged message constants
+
         #endregion Constants
 
         
