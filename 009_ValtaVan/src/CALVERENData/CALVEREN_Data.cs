@@ -10,6 +10,7 @@ using ValtaVan.CALVERENClasses;
 using ValtaVan.CALVERENExportImport;
 using ValtaVan.CALVERENRegistration;
 using ValtaVan.CALVERENThread;
+using CALVERENCommon.CALVERENOptionData;
 using ValtaVan.CALVERENForms;
 using System.Data;
 using System.Resources;

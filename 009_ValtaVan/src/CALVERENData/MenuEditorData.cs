@@ -144,7 +144,7 @@ namespace ValtaVan.CALVERENData
                         // j continues from the mode options. For these products the custom
                         // frequency flags come straight after the mode flags in ModeEnabledFlags.
                         // For example, with 12 mode options, custom frequency k uses flag 12 + k.
-                        List<ValtaVan.CALVERENThread.CustomFrequency> customfrequencies = data.CustomFrequencies;
+                        List<CustomFrequency> customfrequencies = data.CustomFrequencies;
                         int ncount = customfrequencies.Count;
                         for (int k = 0; k < ncount; ++k)
                         {

@@ -1,9 +1,10 @@
-namespace ValtaVan.CALVERENThread
+namespace CALVERENCommon.CALVERENOptionData
 {
 
     /// <summary>
     /// Struct for Custome Locator Frequency.
     /// </summary>
+    [System.Serializable]
     public struct CustomFrequency
     {
         /// <summary>
