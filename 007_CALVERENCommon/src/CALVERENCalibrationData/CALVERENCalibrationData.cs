@@ -3,10 +3,8 @@ using System.Data;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 
-using CALVERENCommon.ApplicationData;
 
 using CALVERENCommon.ExceptionLog;
-using CALVERENCommon.RegistryManager;
 
 
 namespace CALVERENCommon.CALVERENCalibrationData

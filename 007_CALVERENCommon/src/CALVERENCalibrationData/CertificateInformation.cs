@@ -2,13 +2,10 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
-using CALVERENCommon.ApplicationData;
 using CALVERENCommon.ExceptionLog;
-using CALVERENCommon.RegistryManager;
 using CALVERENCommon.CALVERENCalibrationData;
 using CALVERENCommon.LanguageData;
-using CALVERENCommon.AssemblyManager;
-using Rentadex.Bellelor.Security;
+using Rentadex.Bellelor.AssemblyManager;
 using Rentadex.Bellelor.ExceptionManagement;
 
 using Formatting = Newtonsoft.Json.Formatting;

@@ -10,7 +10,6 @@ using CALVERENCommon.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 using CALVERENCommon.LanguageData;
 using CALVERENCommon.CommonData;
-using CALVERENCommon.SSFData;
 
 namespace CALVERENCommon.CALVERENCalibrationData
 {

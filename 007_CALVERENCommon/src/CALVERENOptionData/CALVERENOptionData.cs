@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using CALVERENCommon.CommonData;
-using CALVERENCommon.GPSData;
 using CALVERENCommon.CALVERENSurveyData;
 using System.Windows.Forms;
 using CALVERENCommon.Utilities;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Common.NativeCommunication;
-using CALVERENCommon.CustomFreqData;
 using CALVERENCommon.ExceptionLog;
 
 namespace CALVERENCommon.CALVERENOptionData

@@ -3,7 +3,7 @@ using System.IO;
 
 using Rentadex.Bellelor.AssemblyManager;
 using Rentadex.Bellelor.ExceptionManagement;
-using Rentadex.Bellelor.FileManagement;
+using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 using Rentadex.Bellelor.RegistryManager;
 
 using CALVERENCommon.CommonData;

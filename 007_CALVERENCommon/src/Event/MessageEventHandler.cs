@@ -1,0 +1,4 @@
+namespace CALVERENCommon.Event
+{
+    public delegate void MessageEventHandler(object sender, MessageEventArgs e);
+}
