@@ -149,6 +149,11 @@ namespace ValtaVan.CALVERENThread
                     return;
                 }
 
+                // "Delete Survey Data on Locator After Import" empties the unit's survey directory.
+                if (SurveyData.Instance.DeleteData)
+                {
+                    ClearSurveyDirectory();
+                }
             }
             catch (Exception error)
             {
