@@ -13,6 +13,7 @@ using ValtaVan.SystemMessageData;
 
 namespace ValtaVan.CALVERENThread
 {
+    using ConnectionManager = ValtaVan.ConnectionManager.ConnectionManager;
 	public class SoftwareWriteThread
 	{
 		private ManualResetEvent		mEventStop;

@@ -1456,7 +1456,7 @@ namespace ValtaVan.DataLogForm
                 }
 
                 // Report the clear to the web service
-                if (ConnectionManager.Instance.MyWebServiceConnectionStatus == ConnectionManager.WebServiceConnectionStatus.Connected)
+                if (ConnectionManager.Instance.MyWebServiceConnectionStatus == ConnectionManager.WebServiceConnectionStatus.Online)
                 {
                     // Without a web service connection the clear is not reported. The report is
                     // the registry user name and ClearLog joined by " ; ".

@@ -130,9 +130,9 @@ namespace ValtaVan.MenuForm
 			// NOTE Trap errors
 			try
 			{
-				// This only acts while the USB connection status is Finish. Otherwise the display
+				// This only acts while the USB connection status is Connected. Otherwise the display
 				// is left as it is.
-				if (ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == USBInterface.E_Status.Finish)
+				if (ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == ConnectionManager.ConnectionManager.USBConnectionStatus.Connected)
 				{
 					// NOTE Ensure the MenuEditorForm gets updated to match the Unit
 					string szSerialNumber;
@@ -1065,11 +1065,11 @@ namespace ValtaVan.MenuForm
 					// top of the loop.
 					if ((customFrequency.frequency & 0xC0000000u) == 0)
 					{
-						customFrequenciesControl.SetLineOrSonde(frequencyCount, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.LINE);
+						customFrequenciesControl.SetLineOrSonde(frequencyCount, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.line);
 						customFrequenciesControl.EnableCD(frequencyCount, customFrequency.cd_enabled);
 					}
 					else
-						customFrequenciesControl.SetLineOrSonde(frequencyCount, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.SONDE);
+						customFrequenciesControl.SetLineOrSonde(frequencyCount, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.sonde);
 				}
 				else
 				{
@@ -1668,9 +1668,9 @@ namespace ValtaVan.MenuForm
 					customFrequenciesControl.Enable(i, customFrequency.enabled);
 					customFrequenciesControl.SetFrequency(i, customFrequency.frequency);
 					if ((customFrequency.frequency & 0xC0000000u) == 0)
-						customFrequenciesControl.SetLineOrSonde(i, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.LINE);
+						customFrequenciesControl.SetLineOrSonde(i, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.line);
 					else
-						customFrequenciesControl.SetLineOrSonde(i, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.SONDE);
+						customFrequenciesControl.SetLineOrSonde(i, CustomFrequenciesControl.CustomFrequencies.LineOrSonde.sonde);
 
 					i += 1;
 				}
@@ -1876,7 +1876,7 @@ namespace ValtaVan.MenuForm
 				CreateModelList();
 
 				//if connected, The model name was changed to connected unit's name.
-				if (ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == USBInterface.E_Status.Finish )
+				if (ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == ConnectionManager.ConnectionManager.USBConnectionStatus.Connected)
 				{
 					string szRDMDisplay = ConnectionManager.ConnectionManager.Instance.UnitHeader.SerialNumber;
 					

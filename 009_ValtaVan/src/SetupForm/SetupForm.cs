@@ -128,7 +128,7 @@ namespace ValtaVan.SetupForm
             {
                 // The screen is filled only over a connected USB link. Otherwise Clear puts
                 // placeholders back and disables editing.
-                if(ValtaVan.ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == ValtaVan.ConnectionManager.ConnectionManager.ConnectionEnum.CONNECTED)
+                if(ValtaVan.ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == ValtaVan.ConnectionManager.ConnectionManager.USBConnectionStatus.Connected)
                 {
                     // Populate the screne
                     PopulateScreen();
@@ -585,7 +585,7 @@ namespace ValtaVan.SetupForm
                 // Check if sucessful
                 if (ValtaVan.CALVERENData.SetupData.Instance.Status == true)
                 {
-                    if (ValtaVan.ConnectionManager.ConnectionManager.Instance.MyWebServiceConnectionStatus == ValtaVan.ConnectionManager.ConnectionManager.ConnectionEnum.CONNECTED)
+                    if (ValtaVan.ConnectionManager.ConnectionManager.Instance.MyWebServiceConnectionStatus == ValtaVan.ConnectionManager.ConnectionManager.WebServiceConnectionStatus.Online)
                     {
                         // Write A Log
                         CALVERENCommon.CommonData.User lUser = new CALVERENCommon.CommonData.User();
