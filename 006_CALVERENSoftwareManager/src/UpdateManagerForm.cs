@@ -139,7 +139,7 @@ namespace CALVERENSoftwareManager
 				return false;
 			}
 
-			string downloadsRootDirectory = GetFolderPath(FolderType.Downloads);
+			string downloadsRootDirectory = RootDownloadDirectory;
 
 			var downloadables =
 				downloads
@@ -256,7 +256,7 @@ namespace CALVERENSoftwareManager
 						}
 						catch (WebException webException)
 						{
-							return MessageBox.Show(getTranslation("CALVERENSoftwareManager.MessageBox.ErrorDownloadingFile", "Error Downloading File") + ": " + downloadUrl + "\r\n\r\n" + GetFullExceptionMessage(webException, false), getTranslation("CALVERENSoftwareManager.MessageBox.Text", "RD Software Manager™"), MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry
+							return MessageBox.Show(getTranslation("CALVERENSoftwareManager.MessageBox.ErrorDownloadingFile", "Error Downloading File") + ": " + downloadUrl + "\r\n\r\n" + webException.GetFullExceptionMessage(false), getTranslation("CALVERENSoftwareManager.MessageBox.Text", "RD Software Manager™"), MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry
 								? StartDownloadAndWaitForCompletion()
 								: false;
 						}

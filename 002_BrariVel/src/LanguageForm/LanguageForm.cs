@@ -16,7 +16,7 @@ using CALVERENCommon.ExceptionLog;
 using BrariVel;
 using BrariVel.CellEditorForm;
 using BrariVel.CreateDataTable;
-using BrariVel.PleaseWaitForm;
+using CALVERENCommon.PleaseWaitForm;
 using BrariVel.NewLanguageForm;
 using BrariVel.FindForm;
 using BrariVel.CreateLevel2Filter;
