@@ -475,7 +475,7 @@ namespace CALVERENCommon.LanguageData
             try
             {
                 //Create Excel object
-                dynamic loExcel = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                dynamic loExcel = new Microsoft.Office.Interop.Excel.Application();
                 loExcel.Visible = false;
                 
                 // Open the Workbook:
@@ -612,7 +612,7 @@ namespace CALVERENCommon.LanguageData
             try
             {
                 //Create Excel object
-                dynamic loExcel = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                dynamic loExcel = new Microsoft.Office.Interop.Excel.Application();
                 loExcel.Visible = false;
                 // With alerts off, SaveAs overwrites an existing file without a prompt.
                 loExcel.DisplayAlerts = false;
