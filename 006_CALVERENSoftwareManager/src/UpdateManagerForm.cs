@@ -322,7 +322,7 @@ namespace CALVERENSoftwareManager
 					reportProgress(new Progress(index + 1, numberOfConfigurationDownloadFunctions));
 				}
 
-				return CALVERENData.Instance.ConfigData.Write(LocatorProductClassification.Standard);
+				return CALVERENData.Instance.ConfigData.Write(LocatorProductClassification.SevenThousandPlusAndEightThousand);
 			}
 			catch (Exception exception)
 			{
@@ -333,7 +333,7 @@ namespace CALVERENSoftwareManager
 
 		private static Version GetLocalConfigurationDetails(CALVERENData calverenData)
 		{
-			calverenData.ReadConfigFile(LocatorProductClassification.Standard);
+			calverenData.ReadConfigFile(LocatorProductClassification.SevenThousandPlusAndEightThousand);
 			return calverenData.ConfigData.Version;
 		}
 

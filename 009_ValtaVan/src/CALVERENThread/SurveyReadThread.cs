@@ -332,7 +332,7 @@ namespace ValtaVan.CALVERENThread
                 if ((u32LogIndex >= 1) && (u32LogIndex <= EE_MAX_FILE_INDEX))
                 {
                     // CALVEREN logs and all other products use different base addresses in the EEPROM.
-                    UInt32 StartAddress = (selectedProduct == LocatorProductClassification.CALVEREN) ? (UInt32)EE_ADR_DATALOG : (UInt32)EE_ADR_DATALOG_BLACKBIRD;
+                    UInt32 StartAddress = (selectedProduct == LocatorProductClassification.EightThousandOneHundredCalveren) ? (UInt32)EE_ADR_DATALOG : (UInt32)EE_ADR_DATALOG_BLACKBIRD;
                     // With a record size of 144, log 3 on an CALVEREN starts at 4096 + 2 * 144 = 4384.
                     StartAddress += ((u32LogIndex - 1) * u32LogDataSize);           // remember the log index is 1 based not 0 based
                     byte[] u8Data = new byte[EE_MAX_LOG_DATA_SIZE_BYTES];

@@ -51,7 +51,7 @@ namespace ValtaVan.EditSurveyDetailsForm
                 // Setting Checked raises CheckedChanged, which writes the value straight back to
                 // the registry whenever it differs from the designer default of unchecked.
                 mDeleteSurveyDataCheckBox.Checked =
-                    CALVERENCommon.CommonData.Convert.ToBoolean(sDeleteData);
+                    System.Convert.ToBoolean(sDeleteData);
 
                 //set the current date-time - this can be overwritten later
                 mRTCdateTimePicker.Value = DateTime.UtcNow;

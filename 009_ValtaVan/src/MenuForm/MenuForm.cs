@@ -195,7 +195,7 @@ namespace ValtaVan.MenuForm
 			// RD7000_8000 maps to index 1 and every other product to 0. This matches the item
 			// order in the product combo and must stay in step with
 			// mMenuEditorSelectProductComboBox_SelectedIndexChanged.
-			mMenuEditorSelectProductComboBox.SelectedIndex = e.CurrentValue == CALVERENCommon.LocatorProductClassification.RD7000_8000 ? 1 : 0;
+			mMenuEditorSelectProductComboBox.SelectedIndex = e.CurrentValue == CALVERENCommon.LocatorProductClassification.SevenThousandPlusAndEightThousand ? 1 : 0;
 		}
 
 		private void MenuForm_Load(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace ValtaVan.MenuForm
 				// change handler selects index 0 in the product combo. That combo's
 				// SelectedIndexChanged handler reads the configuration again for this product,
 				// rebuilds the model list and calls Open.
-				SelectedProduct = CALVERENCommon.LocatorProductClassification.RD7100_8100;
+				SelectedProduct = CALVERENCommon.LocatorProductClassification.SevenThousandOneHundredAndEightThousandOneHundred;
 
 			}
 			catch (Exception exception)
@@ -1948,9 +1948,9 @@ namespace ValtaVan.MenuForm
 			// The backing field is set rather than the property, so SelectedProductChanged is not
 			// raised again. Raising it would set this combo's index from the handler above.
 			if (mMenuEditorSelectProductComboBox.SelectedIndex == 0)
-				selectedProduct = CALVERENCommon.LocatorProductClassification.RD7100_8100;
+				selectedProduct = CALVERENCommon.LocatorProductClassification.SevenThousandOneHundredAndEightThousandOneHundred;
 			else
-				selectedProduct = CALVERENCommon.LocatorProductClassification.RD7000_8000;
+				selectedProduct = CALVERENCommon.LocatorProductClassification.SevenThousandPlusAndEightThousand;
 
 			
 			// SelectedProduct now returns the value just stored in the field.
