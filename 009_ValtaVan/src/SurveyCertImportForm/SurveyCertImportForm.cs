@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using CALVERENCommon.CALVERENMeasurementData;
 using CALVERENCommon.CALVERENSurveyData;
 using CALVERENCommon.CALVERENData;
 using CALVERENCommon.LanguageData;
@@ -14,7 +13,6 @@ using CALVERENCommon.CALVERENConfigData;
 using ValtaVan.Event;
 using ValtaVan.SystemMessageData;
 using ValtaVan.ConnectionManager;
-using CALVERENCommon.ApplicationProperties;
 using CALVERENCommon.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 
@@ -93,7 +91,7 @@ namespace ValtaVan.SurveyCertImportForm
                 SetLanguages(sender, e);
                 // When a unit is connected over USB, its own serial number is used and the box is
                 // locked. Setting Text raises TextChanged, so validation runs at this point too.
-                if (ValtaVan.ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == Manager.EConnectionStatus.Connected)
+                if (ValtaVan.ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == ValtaVan.ConnectionManager.ConnectionManager.USBConnectionStatus.Connected)
                 {
                     mSerialNumberTextBox.Text   = ValtaVan.ConnectionManager.ConnectionManager.Instance.UnitHeader.SerialNumber;
                     mSerialNumberTextBox.Enabled= false;

@@ -15,7 +15,7 @@ namespace ValtaVan.SurveyForm
     using ValtaVan.CALVERENData;
     using ValtaVan.CALVERENThread;
     using ValtaVan.Event;
-    using ValtaVan.PleaseWaitForm;
+    using CALVERENCommon.PleaseWaitForm;
     using ValtaVan.SystemMessageData;
     using CommonCALVERENData = CALVERENCommon.CALVERENData.CALVERENData;
     using ConnectionManager = ValtaVan.ConnectionManager.ConnectionManager;

@@ -10,7 +10,7 @@ namespace ValtaVan.ValidationForm
     using ValtaVan.CALVERENMessage;
     using ValtaVan.CALVERENThread;
     using ValtaVan.Event;
-    using ValtaVan.PleaseWaitForm;
+    using CALVERENCommon.PleaseWaitForm;
     using ValtaVan.SystemMessageData;
     using ConnectionManager = ValtaVan.ConnectionManager.ConnectionManager;
     using CommonCALVERENData = CALVERENCommon.CALVERENData.CALVERENData;
@@ -403,8 +403,8 @@ namespace ValtaVan.ValidationForm
         }
 
         /// <summary>
-        /// A completed run uses one of the account's eCert credits, and its certificate (pass or
-        /// fail) joins the history. A pass stamps the eCert date into the unit's eCert sector.
+        /// A completed run's certificate (pass or fail) joins the history. A pass stamps the eCert
+        /// date into the unit's eCert sector.
         /// </summary>
         private void ValidationComplete()
         {
@@ -418,22 +418,6 @@ namespace ValtaVan.ValidationForm
 
                 UnitValidationData validation = CalibrationData.Instance.UnitValidationData;
                 this.AddCertificate(validation);
-
-                User user = new User();
-                user.ReadFromRegistry();
-                if (user.GetUserRecord())
-                {
-                    uint ecertCount = 0;
-                    uint.TryParse(user.EcertCount, out ecertCount);
-                    user.EcertCount = (ecertCount > 0 ? ecertCount - 1 : 0).ToString();
-                    string szError = string.Empty;
-                    CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance.EditUserRecord(
-                        user.mszUserName, user.mszPassword,
-                        user.mszUserName, user.mszPassword, user.mszRealName, user.mszAccess, user.mszCompany,
-                        user.mszAddressLine1, user.mszAddressLine2, user.mszPostCode, user.mszCounty, user.mszCountry,
-                        user.mszTelephone, user.mszMobile, user.mszEcertCount, user.mszPrivilege, user.mszNotification, user.mszMarketingNotification, ref szError);
-                    this.Refresh(user);
-                }
 
                 if (validation.OverallStatus)
                 {
