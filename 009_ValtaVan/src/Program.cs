@@ -1,7 +1,10 @@
+global using PleaseWaitForm = CALVERENCommon.PleaseWaitForm;
 using Rentadex.Bellelor.Managers.Forms;
 
 namespace ValtaVan
 {
+    using CALVERENCommon.CALVERENRegistry;
+    using CALVERENCommon.WebServiceInterface;
     using Desktop.RD8000;
     using EnumsNET;
     using ValtaVan.Properties;
@@ -21,12 +24,11 @@ namespace ValtaVan
     /// </summary>
     static class Program
     {
-        static fMainCalveren _MainForm = null;
+        static ValtaVanForm _MainForm = null;
 
         [STAThread]
         static void Main()
         {
-            Program.MainForm = new fMainCalveren();
             Program.LoadExistingLogFiles();
             try
             {
@@ -68,6 +70,8 @@ namespace ValtaVan
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            SplashScreen.SplashScreen.ShowSplashScreen();
+            Program.MainForm = new ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance);
             Rentadex.Bellelor.LogManagement.LogManager.CollectMessagesLog?.LogMessage("Running NE...");
             // Handlers are attached just before the message loop and detached once Run returns, so
             // events raised after the form closes no longer reach it.
@@ -76,9 +80,10 @@ namespace ValtaVan
             Application.Run(Program.MainForm);
             Rentadex.Bellelor.MessagingManagement.MessageManager.MessageOut -= HandleMessageOut;
             Rentadex.Bellelor.MessagingManagement.MessageManager.DialogStart -= HandleDialogStart;
+            CloseDebugLog();
         }
 
-        public static fMainCalveren MainForm { get => Program._MainForm; set => Program._MainForm = value; }
+        public static ValtaVanForm MainForm { get => Program._MainForm; set => Program._MainForm = value; }
 
         public static string Name => Assembly.GetExecutingAssembly().GetName().Name;
 
@@ -201,7 +206,7 @@ namespace ValtaVan
         {
             if (Program.MainForm == null)
             {
-                Log log_ = Rentadex.Bellelor.LogManagement.LogManager.DiagnosticsLog;
+                Log log_ = Rentadex.Bellelor.LogManagement.LogManager.CollectMessagesLog;
                 log_?.LogMessage("MainForm is null");
 
                 return string.Empty;
@@ -231,11 +236,11 @@ namespace ValtaVan
         }
 
         /// <summary>
-        /// Acts on DiagnosticsLog and does nothing when that log is null or already off.
+        /// Acts on CollectMessagesLog and does nothing when that log is null or already off.
         /// </summary>
         public static void CloseDebugLog()
         {
-            Log log_ = Rentadex.Bellelor.LogManagement.LogManager.DiagnosticsLog;
+            Log log_ = Rentadex.Bellelor.LogManagement.LogManager.CollectMessagesLog;
             if (log_ == null || !log_.IsOn)
             {
                 return;

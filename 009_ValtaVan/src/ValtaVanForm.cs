@@ -16,7 +16,7 @@ using ValtaVan.Event;
 using ValtaVan.MenuForm;
 using ValtaVan.MessageControl;
 using ValtaVan.OptionsForm;
-using ValtaVan.PleaseWaitForm;
+using CALVERENCommon.PleaseWaitForm;
 using ValtaVan.Properties;
 using ValtaVan.SetupForm;
 using ValtaVan.SoftwareForm;
@@ -517,8 +517,7 @@ namespace ValtaVan {
               string szErrorMessage = string.Empty;
               if (user.GetUserRecord()) {
                 // Pages are appended after the three fixed tabs in this order: update,
-                // calibration, account, then Setup last. The index cast in
-                // mTabControl_SelectedIndexChanged relies on this order.
+                // calibration, account, then Setup last.
                 mTabControl.TabPages.Add(mLocatorUpdateTabPage);
                 mTabControl.TabPages.Add(mCalibrationTabPage);
                 mTabControl.TabPages.Add(mAccountTabPage);
@@ -583,9 +582,7 @@ namespace ValtaVan {
                         {
                             if (!mTabControl.TabPages.Contains(mSetupTabPage))
                             {
-                                // Inserting at index 3 puts Setup ahead of any tabs after it. The
-                                // index-to-CALVERENScreen cast in mTabControl_SelectedIndexChanged
-                                // depends on this position, so keep the two in step.
+                                // Inserting at index 3 puts Setup ahead of any tabs after it.
                                 mTabControl.TabPages.Insert(3, mSetupTabPage);
                             }
                         }
@@ -706,6 +703,24 @@ namespace ValtaVan {
     }
 
     #endregion Properties
+
+    #region MsgOut
+
+    /// <summary>
+    /// Shows a message from the managers in the message pad.
+    /// </summary>
+    public void MsgOut(string szText) {
+      SytemMessageData.Instance.Text(szText, SytemMessageData.Message.Information);
+    }
+
+    /// <summary>
+    /// This window has no status fields, sections or timers, so the message goes to the message pad.
+    /// </summary>
+    public void MsgOut(string szText, int iField, int iSection, int iTimer) {
+      MsgOut(szText);
+    }
+
+    #endregion MsgOut
 
     #region ValtaVanForm
 
@@ -1228,10 +1243,13 @@ namespace ValtaVan {
         {
             try
             {
-                // SelectedIndex is cast straight to CALVERENScreen, so each visible tab's position must
-                // equal its CALVERENScreen value. Adding, removing or inserting tabs changes which
-                // screen an index maps to, and so which form gets opened and closed.
-                CALVERENScreen calverenScreen = (CALVERENScreen)((TabControl)sender).SelectedIndex;
+                // The screen follows the selected page, wherever adding, removing or inserting tabs
+                // has put it.
+                TabPage tabPage = ((TabControl)sender).SelectedTab;
+                CALVERENScreen calverenScreen = tabPage == mMenuEditorTabPage ? CALVERENScreen.MenuEditor : tabPage == mSurveyMeasurementsTabPage ? CALVERENScreen.SurveyMeasurements :
+                    tabPage == mDataLoggingTabPage ? CALVERENScreen.DataLogging : tabPage == mLocatorUpdateTabPage ? CALVERENScreen.LocatorUpdate :
+                    tabPage == mCalibrationTabPage ? CALVERENScreen.Calibration : tabPage == mAccountTabPage ? CALVERENScreen.Account :
+                    tabPage == mSetupTabPage ? CALVERENScreen.Setup : CALVERENScreen.Unspecified;
                 // Reselecting the current screen does nothing, so the form is not closed and
                 // reopened.
                 if (calverenScreen == this.mCALVERENScreen)

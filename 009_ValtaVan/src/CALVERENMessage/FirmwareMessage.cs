@@ -19,7 +19,7 @@ namespace ValtaVan.CALVERENMessage
             SevenOrEightThousandOneHundredCalveren
         }
 
-        private static readonly IDictionary<FirmwareType, string> firmwareFolderNames = new Dictionary<FirmwareType, string>
+        internal static readonly IDictionary<FirmwareType, string> firmwareFolderNames = new Dictionary<FirmwareType, string>
         {
             {FirmwareType.SevenOrEightThousandCalveren,"M-LOCATOR"},
             {FirmwareType.SevenOrEightThousandOneHundredCalveren,"RD-7K18K1CALVEREN"},
