@@ -421,7 +421,7 @@ namespace ValtaVan.SplashScreen
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.BackgroundImage = global::ValtaVan.Properties.Resources.DORRIVIA_LOGO_R_RGB;
+            this.BackgroundImage = global::ValtaVan.Properties.Resources.RADIODET_LOGO_R_RGB;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.ClientSize = new System.Drawing.Size(641, 277);
             this.Controls.Add(this.label1);
