@@ -354,7 +354,7 @@ namespace CALVERENSoftwareManager
 				int? build = null;
 				int? revision = null;
 
-				if (WebServiceInterface.Instance.GetVersionRecord(configurationProductName, 0, ref major, ref minor, ref day, ref month, ref year, ref fileName, ref releaseNotes, ref message, ref build, ref revision) == -1)
+				if (WebServiceInterface.Instance.GetVersionRecord(configurationProductName, 0, ref major, ref minor, ref day, ref month, ref year, ref fileName, ref releaseNotes, ref message, out build, out revision) == -1)
 				{
 					return -1;
 				}
@@ -1371,8 +1371,8 @@ namespace CALVERENSoftwareManager
 									ref downloadFileName,
 									ref releaseNotes,
 									ref message,
-									ref build,
-									ref revision
+									out build,
+									out revision
 								) == -1
 							)
 							{

@@ -652,5 +652,163 @@ namespace CALVERENCommon.CalverenWebService {
                 this.EditConfigFeatureLinkRecordCompleted(this, new EditConfigFeatureLinkRecordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigFeatureLinkRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigFeatureLinkRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigFeatureLinkRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigDspFunctionRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigDspFunctionRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigDspFunctionRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigPassiveFunctionRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigPassiveFunctionRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigPassiveFunctionRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigCalibrationFrequencyIndexRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigCalibrationFrequencyIndexRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigCalibrationFrequencyIndexRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigSignalUnitsRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigSignalUnitsRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigSignalUnitsRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigGradientMethodRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigGradientMethodRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigGradientMethodRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigAntennaModeRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigAntennaModeRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigAntennaModeRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigPowerSwitchRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigPowerSwitchRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigPowerSwitchRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigDepthSwitchRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigDepthSwitchRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigDepthSwitchRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigFIRBandwidthRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigFIRBandwidthRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigFIRBandwidthRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigSignalPathRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigSignalPathRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigSignalPathRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigWaveformRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigWaveformRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigWaveformRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigTransformRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigTransformRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigTransformRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigAlphanumericRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigAlphanumericRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigAlphanumericRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Ping", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int Ping(ref System.DateTime dtUtcTime) {
+            object[] results = this.Invoke("Ping", new object[] {
+                        dtUtcTime});
+            dtUtcTime = ((System.DateTime)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddLogRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int AddLogRecord(string szDescription) {
+            object[] results = this.Invoke("AddLogRecord", new object[] {
+                        szDescription});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetSystemRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetSystemRecord(string szName, ref string szValue) {
+            object[] results = this.Invoke("GetSystemRecord", new object[] {
+                        szName,
+                        szValue});
+            szValue = ((string)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddUserRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int AddUserRecord(string szEmailAddress, string szPassWord, string szRealName, string szAccess, string szCompany, string szAddressLine1, string szAddressLine2, string szPostCode, string szCountyState, string szCountryRegion, string szTelephoneNumber, string szMobileNumber, string szEcertCount, string szPrivilege, string szNotification, string szMarketingNotification) {
+            object[] results = this.Invoke("AddUserRecord", new object[] {
+                        szEmailAddress,
+                        szPassWord,
+                        szRealName,
+                        szAccess,
+                        szCompany,
+                        szAddressLine1,
+                        szAddressLine2,
+                        szPostCode,
+                        szCountyState,
+                        szCountryRegion,
+                        szTelephoneNumber,
+                        szMobileNumber,
+                        szEcertCount,
+                        szPrivilege,
+                        szNotification,
+                        szMarketingNotification});
+            return ((int)(results[0]));
+        }
     }
 }

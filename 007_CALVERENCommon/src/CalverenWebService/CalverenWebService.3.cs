@@ -708,6 +708,169 @@ namespace CALVERENCommon.CalverenWebService {
                 this.EditExtendedWarrantyRecordCompleted(this, new EditExtendedWarrantyRecordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllExtendedWarrantyRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllExtendedWarrantyRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllExtendedWarrantyRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMarkerRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllMarkerRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllMarkerRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMarkerModeRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllMarkerModeRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllMarkerModeRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddMessageRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int AddMessageRecord(string szUser, string szFrom, int nDay, int nMonth, int nYear, int nHour, int nMinute, int nSecond, string szSubject, string szBody) {
+            object[] results = this.Invoke("AddMessageRecord", new object[] {
+                        szUser,
+                        szFrom,
+                        nDay,
+                        nMonth,
+                        nYear,
+                        nHour,
+                        nMinute,
+                        nSecond,
+                        szSubject,
+                        szBody});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetMessageRecordForID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetMessageRecordForID(int nID, ref string szDateCreated, ref string szFrom, ref int nDay, ref int nMonth, ref int nYear, ref int nHour, ref int nMinute, ref int nSecond, ref string szSubject, ref string szBody) {
+            object[] results = this.Invoke("GetMessageRecordForID", new object[] {
+                        nID,
+                        szDateCreated,
+                        szFrom,
+                        nDay,
+                        nMonth,
+                        nYear,
+                        nHour,
+                        nMinute,
+                        nSecond,
+                        szSubject,
+                        szBody});
+            szDateCreated = ((string)(results[1]));
+            szFrom = ((string)(results[2]));
+            nDay = ((int)(results[3]));
+            nMonth = ((int)(results[4]));
+            nYear = ((int)(results[5]));
+            nHour = ((int)(results[6]));
+            nMinute = ((int)(results[7]));
+            nSecond = ((int)(results[8]));
+            szSubject = ((string)(results[9]));
+            szBody = ((string)(results[10]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddMessageToRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int AddMessageToRecord(int nMessageID, string szUser, string szStatus) {
+            object[] results = this.Invoke("AddMessageToRecord", new object[] {
+                        nMessageID,
+                        szUser,
+                        szStatus});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RecoverMessageToRecordsForUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int RecoverMessageToRecordsForUser(string szUser) {
+            object[] results = this.Invoke("RecoverMessageToRecordsForUser", new object[] {
+                        szUser});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMessageToRecordsForUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllMessageToRecordsForUser(string szUser, ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllMessageToRecordsForUser", new object[] {
+                        szUser,
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DeleteAllMessageToRecordsForUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int DeleteAllMessageToRecordsForUser(string szUser) {
+            object[] results = this.Invoke("DeleteAllMessageToRecordsForUser", new object[] {
+                        szUser});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetVersionRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetVersionRecord(string szProduct, int nBits, ref int nMajor, ref int nMinor, ref int nDay, ref int nMonth, ref int nYear, ref string szFileName, ref string szReleaseNotes, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] out System.Nullable<int> nBuild, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] out System.Nullable<int> nRevision) {
+            object[] results = this.Invoke("GetVersionRecord", new object[] {
+                        szProduct,
+                        nBits,
+                        nMajor,
+                        nMinor,
+                        nDay,
+                        nMonth,
+                        nYear,
+                        szFileName,
+                        szReleaseNotes});
+            nMajor = ((int)(results[1]));
+            nMinor = ((int)(results[2]));
+            nDay = ((int)(results[3]));
+            nMonth = ((int)(results[4]));
+            nYear = ((int)(results[5]));
+            szFileName = ((string)(results[6]));
+            szReleaseNotes = ((string)(results[7]));
+            nBuild = ((System.Nullable<int>)(results[8]));
+            nRevision = ((System.Nullable<int>)(results[9]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMenuRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllMenuRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllMenuRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMenuPageRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllMenuPageRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllMenuPageRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMenuOptionRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllMenuOptionRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllMenuOptionRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMenuWidgetRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllMenuWidgetRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllMenuWidgetRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllConfigRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllConfigRecords(ref System.Data.DataTable dataTable) {
+            object[] results = this.Invoke("GetAllConfigRecords", new object[] {
+                        dataTable});
+            dataTable = ((System.Data.DataTable)(results[1]));
+            return ((int)(results[0]));
+        }
     }
 }
 

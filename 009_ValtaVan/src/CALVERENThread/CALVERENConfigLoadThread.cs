@@ -177,7 +177,7 @@ namespace ValtaVan.CALVERENThread
                 // A result of -1 means failure. In that case the text the service put in tag is
                 // shown as an error, with a divider. The Version already held by the setup data is
                 // then left as it is, which after the Clear in Run is whatever Clear leaves.
-                if (CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", id, ref build, ref productCode, ref majorCodeNumber, ref minorCodeNumber, ref patch, ref date, ref comment, ref tag, ref lockTimeStamp, ref timeStamp) == -1)
+                if (CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", id, ref build, ref productCode, ref majorCodeNumber, ref minorCodeNumber, ref patch, ref date, ref comment, ref tag, out lockTimeStamp, out timeStamp) == -1)
                 {
                     ValtaVan.SystemMessageData.SytemMessageData.Instance.Text(tag, ValtaVan.SystemMessageData.SytemMessageData.Message.Error);
                     ValtaVan.SystemMessageData.SytemMessageData.Instance.Divider(ValtaVan.SystemMessageData.SytemMessageData.Message.Error);
