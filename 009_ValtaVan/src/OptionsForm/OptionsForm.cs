@@ -6,6 +6,7 @@ using CALVERENCommon.ExceptionLog;
 using CALVERENCommon.LanguageData;
 using CALVERENCommon.CommonData;
 using CALVERENCommon.CALVERENRegistry;
+using CALVERENCommon.KMLOptionsForm;
 using ValtaVan.Event;
 
 namespace ValtaVan.OptionsForm
