@@ -181,7 +181,7 @@ namespace ValtaVan.CALVERENThread
                     {
                         // The match compares date strings in the registry's current date format,
                         // so the list entries must have been built with that same format.
-                        if (CALVERENData.LoggingData.Instance.DataLog.TransferMode == TransferOptionMode.GetAll || CALVERENData.LoggingData.Instance.DataLog.CALVERENDragAndDropList.Exists(f => string.Compare(f, dataLogControl.DateRTC.ConvertDateToString(dateFormat)) == 0))
+                        if (CALVERENData.LoggingData.Instance.DataLog.TransferMode == TransferMode.All || CALVERENData.LoggingData.Instance.DataLog.CALVERENDragAndDropList.Exists(f => string.Compare(f, dataLogControl.DateRTC.ConvertDateToString(dateFormat)) == 0))
                         {
                             // Entries that are valid but not selected are skipped silently;
                             // invalid entries only produce a message and do not change the return

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using ValtaVan.PleaseWaitForm;
+using CALVERENCommon.PleaseWaitForm;
 using ValtaVan.MenuEditorForm;
 using ValtaVan.MarkerDisclaimerForm;
 using ValtaVan.Event;
@@ -17,6 +17,7 @@ using CALVERENCommon.LanguageData;
 using CALVERENCommon.CALVERENRegistry;
 using CALVERENCommon.Utilities;
 using CALVERENCommon.CALVERENData;
+using CALVERENCommon.CALVERENOptionData;
 
 namespace ValtaVan.MenuForm
 {

@@ -4,7 +4,7 @@ using System.Threading;
 using CALVERENCommon.ExceptionLog;
 using CALVERENCommon.LanguageData;
 using ValtaVan.ConnectionManager;
-using ValtaVan.PleaseWaitForm;
+using CALVERENCommon.PleaseWaitForm;
 
 using ValtaVan.CALVERENThread;
 
@@ -87,7 +87,7 @@ namespace ValtaVan.SoftwareForm
             {
                 // When no unit is connected, the labels go back to the placeholder and writing is
                 // disabled.
-                if (ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == ConnectionManager.USBConnectionStatus.Connected)
+                if (ConnectionManager.ConnectionManager.Instance.MyUSBConnectionStatus == ConnectionManager.ConnectionManager.USBConnectionStatus.Connected)
                 PopulateScreen();
                 else
                 Clear();
@@ -255,7 +255,7 @@ namespace ValtaVan.SoftwareForm
 
                 // A single dialog is created here and reused for every write, and its text is set
                 // again before each showing.
-                this.mPleaseWaitWriteSoftwareForm = new ValtaVan.PleaseWaitForm.PleaseWaitForm();
+                this.mPleaseWaitWriteSoftwareForm = new PleaseWaitForm.PleaseWaitForm();
                 String lText = LanguageData.Instance.GetTagFromName("ValtaVan.SoftwareForm.UpdatingUnitSoftware", "Updating Unit Software");
                 mPleaseWaitWriteSoftwareForm.SetText(lText);
             }
