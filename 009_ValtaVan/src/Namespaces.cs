@@ -10,3 +10,5 @@ namespace ValtaVan.CALVERENExportImport { }
 namespace ValtaVan.CALVERENRegistration { }
 namespace ValtaVan.CALVERENForms { }
 namespace ValtaVan.LanguageFiler { }
+namespace CALVERENCommon.UtilityFunctions { }
+namespace CALVERENCommon.FileManagement { }

@@ -183,9 +183,9 @@ namespace ValtaVan {
           // If no config entry matches, the product combo box is toggled once and the check is
           // repeated. If there is still no match, identification stops here and leaves the unit
           // controls disabled.
-          if (!(CALVERENData.Instance.ConfigData.ConfigData.Exists(delegate(CALVERENConfigData.ConfigData cfg) { return cfg.Product == szProduct; }))){
+          if (!(CALVERENCommon.CALVERENData.CALVERENData.Instance.ConfigData.ConfigData.Exists(delegate(CALVERENCommon.CALVERENConfigData.ConfigData cfg) { return cfg.Product == szProduct; }))){
             mMenuForm.ToggleProductComboBox();
-            if (!(CALVERENData.Instance.ConfigData.ConfigData.Exists(delegate(CALVERENConfigData.ConfigData cfg) { return cfg.Product == szProduct; }))) {
+            if (!(CALVERENCommon.CALVERENData.CALVERENData.Instance.ConfigData.ConfigData.Exists(delegate(CALVERENCommon.CALVERENConfigData.ConfigData cfg) { return cfg.Product == szProduct; }))) {
               return;
             }
           }
@@ -219,7 +219,7 @@ namespace ValtaVan {
 
         // The Exists checks above ensure a matching config entry is present before Find is used
         // here.
-        string szDisplayModel = CALVERENData.Instance.ConfigData.ConfigData.Find(delegate(CALVERENConfigData.ConfigData cfg) { return cfg.Product == szProduct; }).RDMDisplay;
+        string szDisplayModel = CALVERENCommon.CALVERENData.CALVERENData.Instance.ConfigData.ConfigData.Find(delegate(CALVERENCommon.CALVERENConfigData.ConfigData cfg) { return cfg.Product == szProduct; }).RDMDisplay;
         // The display model is applied only when it is non-empty and already one of the combo box
         // items. Otherwise the current selection is kept.
         if (!string.IsNullOrEmpty(szDisplayModel) && mMenuForm.MenuEditorSelectModelComboBox.Items.Contains(szDisplayModel))
