@@ -9,7 +9,7 @@ namespace CALVERENCommon.CALVERENSurveyData
     [Serializable]
     public class UnitSurveyData
     {
-        public enum OperatingMode { UNKNOWN, POWER_MEASURE, RADIO_SCAN, PASSIVE_LOCATE, CATV, CPS, ELF, FAULT_FINDING, CD_FAULT_FINDING, CA, X, CDIL }
+        public enum OperatingMode { UNKNOWN, POWER_MEASURE, RADIO_SCAN, PASSIVE_LOCATE, CATV, CPS, ELF, FAULT_FINDING, CD_FAULT_FINDING, CA, X, CDIL, MARKER, POWER_CUSTOM, CA_CUSTOM, X_CUSTOM }
 
         public UnitSurveyData()
         {

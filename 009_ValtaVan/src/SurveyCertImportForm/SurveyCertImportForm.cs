@@ -18,6 +18,7 @@ using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 
 namespace ValtaVan.SurveyCertImportForm
 {
+    using CALVERENData = CALVERENCommon.CALVERENData.CALVERENData;
     public partial class SurveyCertImportForm : Form
     {
         /// <summary>

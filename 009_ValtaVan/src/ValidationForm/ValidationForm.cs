@@ -423,7 +423,9 @@ namespace ValtaVan.ValidationForm
                 {
                     EcertData ecertData = ConnectionManager.Instance.EcertData;
                     ecertData.EcertDate = (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
-                    new EcertMessage().WriteSector(SectorMessage.Sector.Ecert, ecertData);
+                    EcertMessage ecertMessage = new EcertMessage();
+                    ecertMessage.ReadCFI();
+                    ecertMessage.WriteSector(SectorMessage.Sector.Ecert, ecertData);
                 }
             }
             catch (Exception ex)
