@@ -7,7 +7,6 @@ using CALVERENCommon.LanguageData;
 using CALVERENCommon.CommonData;
 using CALVERENCommon.CALVERENRegistry;
 using CALVERENCommon.KMLOptionsForm;
-using CALVERENCommon.KMLOptionsForm;
 using ValtaVan.Event;
 
 namespace ValtaVan.OptionsForm
