@@ -2377,10 +2377,10 @@ namespace CALVERENDataCollector
                                 string szDateTZ = DateTZ.ConvertDateToString(dateFormat);
 
                                 //  Check valid data
-                                if (true == selectionData.Dates.Contains(loggingData.RtcData.Date.ConvertDateToString(DateFormat.ddmmyyyy)))
+                                if (true == selectionData.Dates.Contains(loggingData.RtcData.Date.ConvertDateToString(DateFormat.YYYYMMDDHHMMSS)))
                                 {
                                     // A row is added only when the unit's selection lists this
-                                    // log's date. The lookup key is the raw RTC date as ddmmyyyy,
+                                    // log's date. The lookup key is the raw RTC date as YYYYMMDDHHMMSS,
                                     // before the time-zone shift. A log can therefore match on one
                                     // date yet be shown under a neighbouring date after
                                     // conversion.
@@ -2412,8 +2412,8 @@ namespace CALVERENDataCollector
                                     dataRow[szAccessoryEnabledColHdr] = ((UnitLoggingData.DisabledEnabled)loggingData.LocatorData.AccessoryEnabled);
                                     dataRow[szOperatingModeColHdr] = ((UnitLoggingData.OperatingMode)loggingData.LocatorData.OperatingMode);
 
-                                    UnitLoggingAdditionalData unitAdditionalData = new UnitLoggingAdditionalData();
-                                    unitAdditionalData.Convert(loggingData.LocatorData.AdditionalData);
+                                    CALVERENCommon.CALVERENSurveyData.UnitSurveyAdditionalData unitAdditionalData = new CALVERENCommon.CALVERENSurveyData.UnitSurveyAdditionalData();
+                                    unitAdditionalData.ConvertToStructure(loggingData.LocatorData.AdditionalData);
 
                                     dataRow[szOverloadFlagColHdr] = (UnitLoggingData.NoYes)unitAdditionalData.OverloadFlag;
                                     dataRow[szVolumeColHdr] = (UnitLoggingData.Volume)unitAdditionalData.Volume;

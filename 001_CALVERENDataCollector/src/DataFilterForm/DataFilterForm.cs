@@ -69,7 +69,7 @@ namespace CALVERENDataCollector.DataFilterForm
                 SetLanguages(this, new System.EventArgs());
 
                 // This format builds the date node text and is used to convert that text back to
-                // ddMMyy. The comparer must parse the same text with the registry's format.
+                // YYYYMMDDHHMMSS. The comparer must parse the same text with the registry's format.
                 DateFormat format = CALVERENRegistry.Instance.GetDateFormat();
 
                 // Get serial numbers available.
@@ -137,9 +137,9 @@ namespace CALVERENDataCollector.DataFilterForm
                     {
                         foreach (TreeNode dateNode in serialNumberNode.Nodes)
                         {
-                            // Saved dates are ddMMyy strings, so the displayed text is converted
-                            // before comparing.
-                            string date = Date.ConvertStringDateFormat(dateNode.Text, format, DateFormat.ddMMyy);
+                            // Saved dates are YYYYMMDDHHMMSS strings (as ValtaVan writes them), so
+                            // the displayed text is converted before comparing.
+                            string date = Date.ConvertStringDateFormat(dateNode.Text, format, DateFormat.YYYYMMDDHHMMSS);
 
                             if (seleciton.Dates.Contains(date))
                             {
@@ -332,9 +332,9 @@ namespace CALVERENDataCollector.DataFilterForm
                     {
                         if (dateNode.Checked)
                         {
-                            // Stored as ddMMyy whatever the display format, which is the form that
-                            // Load compares against.
-                            string date = Date.ConvertStringDateFormat(dateNode.Text, format, DateFormat.ddMMyy);
+                            // Stored as YYYYMMDDHHMMSS whatever the display format, which is the form
+                            // that Load and ValtaVan's selection use.
+                            string date = Date.ConvertStringDateFormat(dateNode.Text, format, DateFormat.YYYYMMDDHHMMSS);
                             selection.Dates.Add(date);
                         }
                     }
