@@ -1,4 +1,5 @@
 using CALVERENCommon;
+using CALVERENCommon.CALVERENLoggingData;
 using CALVERENCommon.ExceptionLog;
 using CALVERENCommon.USBInterface;
 using Rentadex.Bellelor.Managers.Desktop.FileManagement;
@@ -79,6 +80,11 @@ namespace ValtaVan.ConnectionManager
 				}
 
 				ReadLocatorSettings(szSerialNumber.Split('-')[0]);
+
+				if (configurationHeader.MmcsdRtcEnabled)
+				{
+					ReadLoggingControlData();
+				}
 			}
 			catch (Exception ex)
 			{
@@ -131,6 +137,52 @@ namespace ValtaVan.ConnectionManager
 			ReadMarkers(EepromMessage.EE_ADR_MARKER_EN_EN, data.MarkerEnabledEnabledData);
 
 			data.ReadLocatorSetting=true;
+		}
+
+		/// <summary>
+		/// Uploads the usage log directory (the 22 sectors DataLogClearThread erases, plus the checksum
+		/// sector) as DataLogTransferThread uploads log sectors, and keeps its valid entries.
+		/// </summary>
+		private void ReadLoggingControlData()
+		{
+			const uint u32StartSector=3801088, u32NoSectors=22+1, u32ReadLength=512;
+
+			USBInterface.ResetMessageBuffers();
+			USBInterface.SetCommandMessage(0, 5);
+			USBInterface.SetCommandMessage(1, 3);
+			USBInterface.SetCommandMessage(2, 304u);
+			USBInterface.SetCommandMessage(3, u32StartSector);
+			USBInterface.SetCommandMessage(4, u32NoSectors);
+			USBInterface.SetCommandMessage(5, 5+3+304u+u32StartSector+u32NoSectors);
+
+			int nRetCode=USBInterface.WriteMessage();
+			byte[] u8Buffer=new byte[u32NoSectors*u32ReadLength];
+			for (uint i=0; nRetCode==0 && i<u32NoSectors; i++)
+			{
+				byte[] u8Sector=new byte[u32ReadLength];
+				nRetCode=USBInterface.ReadBytes(ref u8Sector, u32ReadLength, 3000);
+				u8Sector.CopyTo(u8Buffer, i*u32ReadLength);
+			}
+
+			// The last sector holds the sum of the words before it
+			uint u32Length=(u32NoSectors-1)*u32ReadLength, u32Sum=0;
+			for (uint i=0; i<u32Length; i+=4)
+			{
+				u32Sum+=USBMessage.ConvertToUint32(u8Buffer, i);
+			}
+			if (nRetCode!=0 || u32Sum!=USBMessage.ConvertToUint32(u8Buffer, u32Length))
+			{
+				return;
+			}
+
+			for (int i=0; i+CALVERENLoggingControlData.Length<=u32Length; i+=CALVERENLoggingControlData.Length)
+			{
+				CALVERENLoggingControlData controlData=new CALVERENLoggingControlData();
+				if (CALVERENLoggingControlData.Convert(u8Buffer, i, ref controlData) && controlData.IsValid())
+				{
+					ConnectionManager.Instance.CALVERENLoggingControlDataList.Add(controlData);
+				}
+			}
 		}
 
 		private void ReadMarkers(UInt32 u32Address, MarkerData markerData)
