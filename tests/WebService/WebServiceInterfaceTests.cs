@@ -1,0 +1,77 @@
+using System;
+using System.Data;
+using System.Linq;
+using CALVERENCommon.WebServiceInterface;
+using Xunit;
+
+namespace Tests.WebService
+{
+    /// <summary>Round trips through WebServiceInterface against the web service stand-in
+    /// (run under stubs/run-with-stubs.sh, which starts it on 127.0.0.1:18450).</summary>
+    public class WebServiceInterfaceTests
+    {
+        private static readonly WebServiceInterface Service = WebServiceInterface.Instance;
+
+        private static string Register(string password)
+        {
+            string user = "t" + Guid.NewGuid().ToString("N") + "@example.com", error = string.Empty;
+            // The client asks for credits and privilege; the server must not grant them.
+            Assert.NotEqual(-1, Service.AddUserRecord(user, password, "Tester", "", "Co", "1 Road", "", "PC1", "County", "UK", "1", "2", "99", "ENABLED", "1", "0", ref error));
+            return user;
+        }
+
+        [Fact]
+        public void RegisteredUserSignsInWithoutCredits()
+        {
+            string user = Register("pw1"), error = string.Empty;
+            bool exists = false;
+            Assert.NotEqual(-1, Service.UserExists(user, "pw1", ref exists, ref error, false));
+            Assert.True(exists);
+
+            string name = "", access = "", company = "", a1 = "", a2 = "", post = "", county = "", country = "", tel = "", mobile = "", ecerts = "", privilege = "", note = "", marketing = "";
+            Assert.NotEqual(-1, Service.GetUserRecord(user, "pw1", ref name, ref access, ref company, ref a1, ref a2, ref post, ref county, ref country, ref tel, ref mobile, ref ecerts, ref privilege, ref note, ref marketing, ref error));
+            Assert.Equal(("Co", "0", "DISABLED"), (company, ecerts, privilege));
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            string user = Register("right"), error = string.Empty, ignored = string.Empty;
+            bool exists = true;
+            Assert.NotEqual(-1, Service.UserExists(user, "wrong", ref exists, ref error, false));
+            Assert.False(exists);
+            Assert.Equal(-1, Service.GetUserRecord(user, "wrong", ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref error));
+            Assert.NotEmpty(error);
+        }
+
+        [Fact]
+        public void ExtendedWarrantyIsAddedListedAndDeleted()
+        {
+            string user = Register("pw"), serial = "RD8100-" + Environment.TickCount, error = string.Empty;
+            int id = Service.AddExtendedWarrantyRecord(user, serial, "01/02/2026", "03/02/2026", ref error);
+            Assert.NotEqual(-1, id);
+
+            DataTable table = new DataTable { TableName = "T_EXTENDED_WARRANTY" };
+            Service.GetAllExtendedWarrantyRecords(ref table, ref error);
+            DataRow row = table.Rows.Cast<DataRow>().Single(r => r[1].ToString() == user);
+            Assert.Equal((id.ToString(), serial), (row[0].ToString(), row[2].ToString()));
+
+            bool registered = false;
+            Service.RegistrationExists(user, serial, ref registered, ref error);
+            Assert.True(registered);
+            Assert.NotEqual(-1, Service.DeleteExtendedWarrantyRecord(id, user, serial, "01/02/2026", "03/02/2026", ref error));
+            Service.RegistrationExists(user, serial, ref registered, ref error);
+            Assert.False(registered);
+        }
+
+        [Fact]
+        public void ConfigurationTableHoldsTheSimulatedProduct()
+        {
+            DataTable table = new DataTable { TableName = "T_CONFIG" };
+            string error = string.Empty;
+            Assert.NotEqual(-1, Service.GetAllConfigRecords(ref table, ref error));
+            DataRow row = table.Rows.Cast<DataRow>().Single(r => r[2].ToString() == "RD8100");
+            Assert.Equal(20, row.ItemArray.Length);
+        }
+    }
+}
