@@ -91,7 +91,7 @@ namespace CALVERENCommon.Properties
 
         [ApplicationScopedSetting]
         [DebuggerNonUserCode]
-        [DefaultSettingValue("LanguageSelection.xml")]
+        [DefaultSettingValue("Control.xml")]
         public string LanguageSelectionFileName => (string)this["LanguageSelectionFileName"];
 
         [ApplicationScopedSetting]
