@@ -94,10 +94,6 @@ namespace CALVERENDataCollector.FieldChooserForm
             // 
             this.mImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("mImageList.ImageStream")));
             this.mImageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.mImageList.Images.SetKeyName(0, "Top.bmp");
-            this.mImageList.Images.SetKeyName(1, "Up.bmp");
-            this.mImageList.Images.SetKeyName(2, "Down.bmp");
-            this.mImageList.Images.SetKeyName(3, "Bottom.bmp");
             // 
             // mCheckedListBox
             // 
