@@ -54,7 +54,9 @@ namespace ValtaVan.CALVERENThread
                 }
 
                 EcertMessage ecertMessage = new EcertMessage();
-                iResult = ecertMessage.WriteSector(SectorMessage.Sector.Ecert, ConnectionManager.ConnectionManager.Instance.EcertData);
+                iResult = ecertMessage.ReadCFI();
+                if (iResult == USBMessage.RETURN_CODE_OK)
+                    iResult = ecertMessage.WriteSector(SectorMessage.Sector.Ecert, ConnectionManager.ConnectionManager.Instance.EcertData);
                 if (iResult != USBMessage.RETURN_CODE_OK)
                 {
                     SytemMessageData.Instance.Text(LanguageData.Instance.GetTagFromName("ValtaVan.SetupForm.ErrorWritingSetup", "Error Writing Setup Information"), SytemMessageData.Message.Error);

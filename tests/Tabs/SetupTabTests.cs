@@ -1,0 +1,102 @@
+using System.Linq;
+using System.Windows.Forms;
+using CALVERENCommon.CALVERENRegistry;
+using ValtaVan.CALVERENData;
+using ValtaVan.CALVERENMessage;
+using ValtaVan.MenuEditorForm;
+using ValtaVan.MenuForm;
+using Xunit;
+using CommonData = CALVERENCommon.CALVERENData.CALVERENData;
+
+namespace Tests.Tabs
+{
+    [Collection("Language files")]
+    public class SetupTabTests
+    {
+        // The Setup tab as sign-in leaves it: configuration to download from the web stand-in
+        static MenuForm OpenSetupTab(out Form host)
+        {
+            CALVERENRegistry.Instance.SetConfigurationUpgrade(bool.TrueString);
+            var menu = new MenuForm();
+            host = TabTest.Host(menu);
+            return menu;
+        }
+
+        [Fact]
+        public void ConfigurationDownloadFillsTheModelListAndTheOptionWidgets()
+        {
+            var menu = OpenSetupTab(out var host);
+            using (host)
+            {
+                Assert.Contains("RD8100", menu.MenuEditorSelectModelComboBox.Items.Cast<string>());
+                Assert.Equal(new[] { "Metric", "Imperial" }, TabTest.Find<ComboBox>(menu, "UNITSComboBox").Items.Cast<string>());
+                string upgrade = string.Empty;
+                CALVERENRegistry.Instance.GetConfigurationUpgrade(ref upgrade);
+                Assert.Equal(bool.FalseString, upgrade);
+            }
+        }
+
+        [Fact]
+        public void SettingsWrittenToTheUnitAreHeldThere()
+        {
+            TabTest.ConnectUnit();
+            var menu = OpenSetupTab(out var host);
+            using (host)
+            {
+                TabTest.Find<ComboBox>(menu, "UNITSComboBox").SelectedIndex = 1; // Imperial
+                menu.WriteSettingToolStripButton.Enabled = true;
+                menu.WriteSettingToolStripButton.PerformClick(); // returns when the write thread has closed the wait dialog
+                Assert.True(MenuEditorData.Instance.Status);
+
+                uint units = 0;
+                Assert.Equal(0, EepromMessage.ReadUInt32(0x000 + 5, ref units)); // GlobalModeData.DepthUnits
+                Assert.Equal(1u, units & 0xFF);
+            }
+        }
+
+        [Fact]
+        public void ASavedSettingIsRenamedReopenedAndDeleted()
+        {
+            var menu = OpenSetupTab(out var host);
+            using (host)
+            {
+                TabTest.Find<ComboBox>(menu, "UNITSComboBox").SelectedIndex = 1;
+                var editor = new MenuEditorForm();
+                editor.Initialise("RD8100");
+                MenuConfigurationValueOpened = null;
+                editor.SetOpenSettingEvent((s, e) => MenuConfigurationValueOpened = e.mMenuConfigurationValue);
+                editor.Show();
+                var text = TabTest.Field<RichTextBox>(editor, "mFunctionRichTextBox");
+                var list = TabTest.Field<ListView>(editor, "mSettingListView");
+
+                TabTest.Click(editor, "mNewToolStripButton_Click");
+                text.Text = "Site A";
+                TabTest.Click(editor, "mFunctionApplyButton_Click");
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "Site A").Selected = true;
+                TabTest.Click(editor, "mRenameToolStripButton_Click");
+                text.Text = "Site B";
+                TabTest.Click(editor, "mFunctionApplyButton_Click");
+
+                CommonData.Instance.ReadOptionFile();
+                Assert.DoesNotContain(CommonData.Instance.OptionData.MenuData, v => v.Name == "Site A");
+                Assert.Equal(1, CommonData.Instance.OptionData.MenuData.Single(v => v.Name == "Site B").GetOptionValue("UNITS"));
+
+                TabTest.Click(editor, "mOpenToolStripButton_Click");
+                TabTest.Click(editor, "mFunctionApplyButton_Click");
+                Assert.Equal("Site B", MenuConfigurationValueOpened.Name);
+
+                editor = new MenuEditorForm();
+                editor.Initialise("RD8100");
+                editor.Show();
+                TabTest.Field<ListView>(editor, "mSettingListView").Items.Cast<ListViewItem>().Single(i => i.Text == "Site B").Selected = true;
+                TabTest.Click(editor, "mDeleteToolStripButton_Click");
+                TabTest.Click(editor, "mFunctionApplyButton_Click");
+                editor.Close();
+                CommonData.Instance.ReadOptionFile();
+                Assert.DoesNotContain(CommonData.Instance.OptionData.MenuData, v => v.Name == "Site B");
+            }
+        }
+
+        static CALVERENCommon.CALVERENOptionData.MenuConfigurationValue MenuConfigurationValueOpened;
+    }
+}
