@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Web.Services;
+using System.Web.Services.Protocols;
 
 namespace WebServiceStandIn
 {
@@ -21,7 +22,10 @@ namespace WebServiceStandIn
             return row != null && (string)row["PassWord"] == password ? row : null;
         }
 
-        private static DataRow SignedIn(string email, string password) => User(email, password) ?? throw new Exception("Unknown user name or password");
+        private static DataRow SignedIn(string email, string password) => User(email, password) ?? throw Fault("Unknown user name or password");
+
+        /// <summary>A fault whose text is the reason alone (the client shows it as the error).</summary>
+        private static SoapException Fault(string szReason) => new SoapException(szReason, SoapException.ServerFaultCode);
 
         private static int Changed()
         {
@@ -71,7 +75,7 @@ namespace WebServiceStandIn
         {
             lock (Store.Lock)
             {
-                if (Row("T_USER", "EmailAddress", szEmailAddress) != null) throw new Exception("Email Address Already Exists in Database");
+                if (Row("T_USER", "EmailAddress", szEmailAddress) != null) throw Fault("Email Address Already Exists in Database");
                 return Store.Add("T_USER", szEmailAddress, szPassWord, szRealName, szAccess, szCompany, szAddressLine1, szAddressLine2, szPostCode, szCountyState, szCountryRegion, szTelephoneNumber, szMobileNumber, "0", "DISABLED", szNotification, szMarketingNotification);
             }
         }
@@ -84,7 +88,7 @@ namespace WebServiceStandIn
             {
                 DataRow r = SignedIn(szOldEmailAddress, szOldPassWord);
                 DataRow other = Row("T_USER", "EmailAddress", szNewEmailAddress);
-                if (other != null && other != r) throw new Exception("Email Address Already Exists in Database");
+                if (other != null && other != r) throw Fault("Email Address Already Exists in Database");
                 r["EmailAddress"] = szNewEmailAddress; r["PassWord"] = szNewPassWord; r["RealName"] = szRealName; r["Access"] = szAccess;
                 r["Company"] = szCompany; r["AddressLine1"] = szAddressLine1; r["AddressLine2"] = szAddressLine2; r["PostCode"] = szPostCode;
                 r["CountyState"] = szCountyState; r["CountryRegion"] = szCountryRegion; r["TelephoneNumber"] = szTelephoneNumber;
@@ -109,7 +113,7 @@ namespace WebServiceStandIn
         {
             lock (Store.Lock)
             {
-                DataRow r = Row("T_USER", "EmailAddress", szEmailAddress) ?? throw new Exception("Unknown user " + szEmailAddress);
+                DataRow r = Row("T_USER", "EmailAddress", szEmailAddress) ?? throw Fault("Unknown user " + szEmailAddress);
                 r["EcertCount"] = szEcertCount;
                 r["Privilege"] = szPrivilege;
                 return Changed();
@@ -125,7 +129,7 @@ namespace WebServiceStandIn
         {
             lock (Store.Lock)
             {
-                (Row("T_EXTENDED_WARRANTY", "ID", nID) ?? throw new Exception("No extended warranty record " + nID)).Delete();
+                (Row("T_EXTENDED_WARRANTY", "ID", nID) ?? throw Fault("No extended warranty record " + nID)).Delete();
                 return Changed();
             }
         }
@@ -153,7 +157,7 @@ namespace WebServiceStandIn
         {
             lock (Store.Lock)
             {
-                DataRow r = Row("T_MESSAGE", "ID", nID) ?? throw new Exception("No message " + nID);
+                DataRow r = Row("T_MESSAGE", "ID", nID) ?? throw Fault("No message " + nID);
                 szDateCreated = (string)r["DateCreated"]; szFrom = (string)r["From"];
                 nDay = Convert.ToInt32(r["Day"]); nMonth = Convert.ToInt32(r["Month"]); nYear = Convert.ToInt32(r["Year"]);
                 nHour = Convert.ToInt32(r["Hour"]); nMinute = Convert.ToInt32(r["Minute"]); nSecond = Convert.ToInt32(r["Second"]);
@@ -204,7 +208,7 @@ namespace WebServiceStandIn
         [WebMethod]
         public int GetSystemRecord(string szName, ref string szValue)
         {
-            lock (Store.Lock) szValue = (string)(Row("T_SYSTEM", "Name", szName) ?? throw new Exception("No system record " + szName))["Value"];
+            lock (Store.Lock) szValue = (string)(Row("T_SYSTEM", "Name", szName) ?? throw Fault("No system record " + szName))["Value"];
             return 0;
         }
 
@@ -215,7 +219,7 @@ namespace WebServiceStandIn
             lock (Store.Lock)
             {
                 DataRow r = Store.Table("T_VERSION").Rows.Cast<DataRow>().FirstOrDefault(v => (string)v["Product"] == szProduct && Convert.ToInt32(v["Bits"]) == nBits)
-                    ?? throw new Exception("No version record for " + szProduct);
+                    ?? throw Fault("No version record for " + szProduct);
                 nMajor = Convert.ToInt32(r["Major"]); nMinor = Convert.ToInt32(r["Minor"]);
                 nDay = Convert.ToInt32(r["Day"]); nMonth = Convert.ToInt32(r["Month"]); nYear = Convert.ToInt32(r["Year"]);
                 szFileName = (string)r["FileName"]; szReleaseNotes = (string)r["ReleaseNotes"];
