@@ -147,6 +147,30 @@ namespace Tests.DataCollector
             finally { form.Close(); }
         }
 
+        [Fact]
+        public void DataFilterSelectionIsSavedAndShown()
+        {
+            var form = OpenCollector();
+            try
+            {
+                var filter = Field<Form>(form, "mDataFilterForm");
+                filter.Show();
+                Application.DoEvents();
+                var unit = Field<TreeNode>(filter, "mParentNode").Nodes.Cast<TreeNode>().Single(node => node.Text == Serial);
+                Assert.Equal(new[] { "2026-12-14", "2026-12-15" }, unit.Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
+                unit.Nodes[1].Checked = false;
+                typeof(CALVERENDataCollector.DataFilterForm.DataFilterForm).GetMethod("mOKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { null, EventArgs.Empty });
+
+                var selections = new List<Selection>();
+                SelectionData.Read(ref selections);
+                Assert.Equal(new[] { Day1.ConvertDateToString(DateFormat.YYYYMMDDHHMMSS) }, selections.Single(selection => selection.SerialNumber == Serial).Dates);
+                var rows = Field<DataGridView>(form, "mDataGridView").Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells["Serial Number"].Value == Serial);
+                Assert.All(rows, row => Assert.Equal("2026-12-14", row.Cells["Date"].Value.ToString()));
+                Assert.Equal(2, rows.Count());
+            }
+            finally { form.Close(); }
+        }
+
         class Fields : CollectionData
         {
             public Fields(string path) { mszVersionXML = path; ReadXML(); }

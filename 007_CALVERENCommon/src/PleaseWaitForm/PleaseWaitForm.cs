@@ -5,7 +5,8 @@ namespace CALVERENCommon.PleaseWaitForm
 {
     /// <summary>
     /// Modal wait window shown while a worker thread runs. SetText and Close(bool) may be called
-    /// from the worker; they are passed to the window's own thread when its handle exists.
+    /// from the worker; they are passed to the window's own thread while its handle exists (a
+    /// worker may set the text before the window is shown).
     /// </summary>
     public class PleaseWaitForm : Form
     {
@@ -31,7 +32,7 @@ namespace CALVERENCommon.PleaseWaitForm
 
         public void SetText(string szText)
         {
-            if (InvokeRequired)
+            if (InvokeRequired && IsHandleCreated)
             {
                 BeginInvoke(new MethodInvoker(() => mTextLabel.Text = szText));
             }
@@ -47,7 +48,7 @@ namespace CALVERENCommon.PleaseWaitForm
         /// </summary>
         public void Close(bool bInvoke)
         {
-            if (bInvoke && InvokeRequired)
+            if (bInvoke && InvokeRequired && IsHandleCreated)
             {
                 Invoke(new MethodInvoker(Close));
             }
