@@ -29,11 +29,12 @@ namespace Tests.Tabs
         // A new account at the web stand-in, signed in, with the privilege a test grants through its own call
         internal static string SignIn(string privilege)
         {
-            string user = "tabs" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com", error = string.Empty;
-            WebServiceInterface.Instance.AddUserRecord(user, "pw", "Tab Tester", "", "Acme", "1 Road", "", "AB1 2CD", "", "UK", "", "", "0", "DISABLED", "0", "0", ref error);
-            Tests.Calibration.CalibrationTests.SetLicence(user, "0", privilege);
+            string user = "tabs" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com", error = string.Empty, hash = string.Empty;
             CALVERENRegistry.Instance.SetUsername(user);
             CALVERENRegistry.Instance.SetPassword("pw");
+            CALVERENRegistry.Instance.GetPassword(ref hash); // the program sends the stored hash
+            WebServiceInterface.Instance.AddUserRecord(user, hash, "Tab Tester", "", "Acme", "1 Road", "", "AB1 2CD", "", "UK", "", "", "0", "DISABLED", "0", "0", ref error);
+            Tests.Calibration.CalibrationTests.SetLicence(user, "0", privilege);
             ConnectionManager.Instance.MyWebServiceConnectionStatus = ConnectionManager.WebServiceConnectionStatus.Online;
             return user;
         }

@@ -34,6 +34,22 @@ namespace Tests.Tabs
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
+        // Acts on the next dialog of that type the tab opens (a modal dialog blocks the click that opens it)
+        public static void WhenShown(string formType, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType && f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    act(dialog);
+                }
+            };
+            timer.Start();
+        }
+
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
     }
 }
