@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
@@ -83,6 +84,25 @@ namespace Tests.Tabs
             Assert.Equal(dispatch + 10 * 86400u, unit.CalSafeDate);
             Assert.Equal(1u, unit.CalSafeEnabled);
             Assert.True(LogRecorded(user + " ; Setup Update RD8100-123456"));
+        }
+    
+        [Fact]
+        public void TheTabIsShownOnlyToAPrivilegedUser()
+        {
+            string user = SignIn("DISABLED");
+            using (var main = new ValtaVan.ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance))
+            {
+                main.Show();
+                var tabs = TabTest.Field<TabControl>(main, "mTabControl").TabPages;
+                var setupTab = TabTest.Field<TabPage>(main, "mSetupTabPage");
+                TabTest.Click(main, "WebServiceConnectionThreadComplete", null, false); // signed in
+                Assert.Contains(TabTest.Field<TabPage>(main, "mAccountTabPage"), tabs.Cast<TabPage>());
+                Assert.DoesNotContain(setupTab, tabs.Cast<TabPage>());
+
+                Tests.Calibration.CalibrationTests.SetLicence(user, "0", "ENABLED");
+                TabTest.Click(main, "WebServiceRefreshConnectionThreadComplete", null, false); // user details refreshed
+                Assert.Contains(setupTab, tabs.Cast<TabPage>());
+            }
         }
     }
 }

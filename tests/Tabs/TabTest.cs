@@ -28,11 +28,11 @@ namespace Tests.Tabs
             return form;
         }
 
-        public static void Click(object owner, string handler) =>
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        public static void Click(object owner, string handler, EventArgs args = null, bool isEventHandler = true) =>
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, isEventHandler ? new object[] { owner, args ?? EventArgs.Empty } : null);
 
         public static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
 
         // Acts on the next dialog of that type the tab opens (a modal dialog blocks the click that opens it)
         public static void WhenShown(string formType, Action<Form> act)
