@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using CALVERENCommon;
@@ -10,8 +9,8 @@ using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 namespace BrariVel.NewLanguageForm
 {
     /// <summary>
-    /// Asks for a language name and adds it as a new column copied from the current language,
-    /// then lets the owner rebuild its table.
+    /// Asks for a language name and adds that language as a copy of the current one, then lets
+    /// the owner rebuild its table.
     /// </summary>
     public class NewLanguageForm : Form
     {
@@ -32,26 +31,20 @@ namespace BrariVel.NewLanguageForm
             try
             {
                 string szLanguage = mLanguageTextBox.Text.Trim();
-                DataTable table = LanguageData.Instance.DataTable;
-                if (szLanguage.Length == 0 || table.Columns.Contains(szLanguage))
+                string szFolder = ApplicationFileManagement.GetFolderPath(FolderType.CommonFolder) + @"\Languages\";
+                if (szLanguage.Length == 0 || Directory.Exists(szFolder + szLanguage))
                 {
                     MessageBox.Show("Enter a language name that does not exist yet.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // WriteXML only updates existing files, so the new language gets its folder and
-                // an empty file first, in the form LanguageData creates for the current language.
-                string szFolder = ApplicationFileManagement.GetFolderPath(FolderType.CommonFolder) + @"\Languages\" + szLanguage;
-                Directory.CreateDirectory(szFolder);
-                File.WriteAllText(szFolder + @"\Language.xml", string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + Environment.NewLine +
-                    "<Fields>" + Environment.NewLine + "<Language><![CDATA[{0}]]></Language>" + Environment.NewLine + "</Fields>", szLanguage));
-                // The new column starts as a copy of the current language (or the first one).
-                DataColumn source = table.Columns.Contains(LanguageData.Instance.CurrentLanguage) ? table.Columns[LanguageData.Instance.CurrentLanguage] : table.Columns[1];
-                DataColumn column = table.Columns.Add(szLanguage);
-                foreach (DataRow row in table.Rows)
-                {
-                    row[column] = row[source];
-                }
-                LanguageData.Instance.WriteXML();
+                // The new language starts as a copy of the current language's file under its own name.
+                string szFile = szFolder + szLanguage + @"\Language.xml";
+                Directory.CreateDirectory(szFolder + szLanguage);
+                File.Copy(szFolder + LanguageData.Instance.CurrentLanguage + @"\Language.xml", szFile);
+                LanguageXml lXml = new LanguageXml();
+                lXml.Read(szFile);
+                lXml.Language = szLanguage;
+                lXml.Write(szFile);
                 this.DialogResult = DialogResult.OK;
                 this.Close();
                 mCreateDataTableEvent?.Invoke(this, EventArgs.Empty);
