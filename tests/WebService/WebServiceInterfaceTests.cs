@@ -48,18 +48,19 @@ namespace Tests.WebService
         public void ExtendedWarrantyIsAddedListedAndDeleted()
         {
             string user = Register("pw"), serial = "RD8100-" + Environment.TickCount, error = string.Empty;
-            int id = Service.AddExtendedWarrantyRecord(user, serial, "01/02/2026", "03/02/2026", ref error);
+            // Dates go out as yyyyMMdd and are listed as dd/MM/yyyy (ExtendedWarrantyListReadThread parses that).
+            int id = Service.AddExtendedWarrantyRecord(user, serial, "20260201", "20260203", ref error);
             Assert.NotEqual(-1, id);
 
             DataTable table = new DataTable { TableName = "T_EXTENDED_WARRANTY" };
             Service.GetAllExtendedWarrantyRecords(ref table, ref error);
             DataRow row = table.Rows.Cast<DataRow>().Single(r => r[1].ToString() == user);
-            Assert.Equal((id.ToString(), serial), (row[0].ToString(), row[2].ToString()));
+            Assert.Equal((id.ToString(), serial, "01/02/2026"), (row[0].ToString(), row[2].ToString(), row[3].ToString()));
 
             bool registered = false;
             Service.RegistrationExists(user, serial, ref registered, ref error);
             Assert.True(registered);
-            Assert.NotEqual(-1, Service.DeleteExtendedWarrantyRecord(id, user, serial, "01/02/2026", "03/02/2026", ref error));
+            Assert.NotEqual(-1, Service.DeleteExtendedWarrantyRecord(id, user, serial, "20260201", "20260203", ref error));
             Service.RegistrationExists(user, serial, ref registered, ref error);
             Assert.False(registered);
         }

@@ -3,6 +3,7 @@
 // operation the program calls ever raises them; only TestSetUserLicence, which tests call, may.
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Web.Services;
 using System.Web.Services.Protocols;
@@ -120,9 +121,13 @@ namespace WebServiceStandIn
             }
         }
 
+        /// <summary>Dates arrive as yyyyMMdd and are kept and listed as dd/MM/yyyy, as the program reads them.</summary>
+        private static string DbDate(string szDate) =>
+            DateTime.TryParseExact(szDate, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : throw Fault("Invalid date " + szDate);
+
         [WebMethod]
         public int AddExtendedWarrantyRecord(string szUser, string szSerialNumber, string szPurchaseDate, string szRegistrationDate) =>
-            Store.Add("T_EXTENDED_WARRANTY", szUser, szSerialNumber, szPurchaseDate, szRegistrationDate);
+            Store.Add("T_EXTENDED_WARRANTY", szUser, szSerialNumber, DbDate(szPurchaseDate), DbDate(szRegistrationDate));
 
         [WebMethod]
         public int DeleteExtendedWarrantyRecord(int nID, string szUser, string szSerialNumber, string szPurchaseDate, string szRegistrationDate)
@@ -203,7 +208,10 @@ namespace WebServiceStandIn
         }
 
         [WebMethod]
-        public int AddLogRecord(string szDescription) => Store.Add("T_LOG", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), szDescription);
+        public int AddLogRecord(string szDescription) => Store.Add("T_LOG", szDescription, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+
+        [WebMethod]
+        public int GetAllLogRecords(ref DataTable dataTable) => Store.All("T_LOG", ref dataTable);
 
         [WebMethod]
         public int GetSystemRecord(string szName, ref string szValue)

@@ -17,7 +17,7 @@ namespace WebServiceStandIn
             new[] { "T_EXTENDED_WARRANTY", "ID,User,SerialNumber,PurchaseDate,RegistrationDate" },
             new[] { "T_MESSAGE", "ID,User,DateCreated,From,Day,Month,Year,Hour,Minute,Second,Subject,Body" },
             new[] { "T_MESSAGETO", "ID,MessageID,User,Status" },
-            new[] { "T_LOG", "ID,Date,Description" },
+            new[] { "T_LOG", "ID,Description,Date" },
             new[] { "T_VERSION", "ID,Product,Bits,Major,Minor,Day,Month,Year,FileName,ReleaseNotes,Build,Revision" },
             new[] { "T_SYSTEM", "ID,Name,Value,Description" },
             new[] { "T_MENU", "ID,PageID,OptionID,WidgetID" },
