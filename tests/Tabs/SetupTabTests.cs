@@ -29,7 +29,7 @@ namespace Tests.Tabs
             using (host)
             {
                 Assert.Contains("RD8100", menu.MenuEditorSelectModelComboBox.Items.Cast<string>());
-                Assert.Equal(new[] { "Metric", "Imperial" }, TabTest.Find<ComboBox>(menu, "UNITSComboBox").Items.Cast<string>());
+                Assert.True(TabTest.Find<RadioButton>(menu, "MetricRadioButton").Checked); // the UNITS option's pair, at its default
                 string upgrade = string.Empty;
                 CALVERENRegistry.Instance.GetConfigurationUpgrade(ref upgrade);
                 Assert.Equal(bool.FalseString, upgrade);
@@ -43,7 +43,7 @@ namespace Tests.Tabs
             var menu = OpenSetupTab(out var host);
             using (host)
             {
-                TabTest.Find<ComboBox>(menu, "UNITSComboBox").SelectedIndex = 1; // Imperial
+                TabTest.Find<RadioButton>(menu, "ImperialRadioButton").Checked = true;
                 menu.WriteSettingToolStripButton.Enabled = true;
                 menu.WriteSettingToolStripButton.PerformClick(); // returns when the write thread has closed the wait dialog
                 Assert.True(MenuEditorData.Instance.Status);
@@ -60,7 +60,7 @@ namespace Tests.Tabs
             var menu = OpenSetupTab(out var host);
             using (host)
             {
-                TabTest.Find<ComboBox>(menu, "UNITSComboBox").SelectedIndex = 1;
+                TabTest.Find<RadioButton>(menu, "ImperialRadioButton").Checked = true;
                 var editor = new MenuEditorForm();
                 editor.Initialise("RD8100");
                 MenuConfigurationValueOpened = null;

@@ -50,6 +50,9 @@ namespace Tests.Tabs
             timer.Start();
         }
 
-        public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+        public static T Find<T>(Control root, string name) where T : Control => All(root).OfType<T>().Single(c => c.Name == name);
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
     }
 }

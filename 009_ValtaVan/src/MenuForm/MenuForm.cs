@@ -144,7 +144,9 @@ namespace ValtaVan.MenuForm
 										string.Empty :
 										mMenuEditorSelectModelComboBox.SelectedItem.ToString();
 
-					mMenuEditorSelectModelComboBox.SelectedItem = MenuEditorData.Instance.MenuSettingValue.RDMDisplay;
+					// An unlisted model leaves the selection as it is (as .NET does; Mono would clear it)
+					if (mMenuEditorSelectModelComboBox.Items.Contains(MenuEditorData.Instance.MenuSettingValue.RDMDisplay))
+						mMenuEditorSelectModelComboBox.SelectedItem = MenuEditorData.Instance.MenuSettingValue.RDMDisplay;
 					// If the selection did not move, SelectedIndexChanged is not raised, so the
 					// widgets are rebuilt by calling the handler directly. Otherwise the
 					// assignment above has already rebuilt them. The comparison is case-sensitive.
