@@ -2,7 +2,7 @@
 // A simulated RD8100 locator (serial number RD8100-123456, USB product id 0x8100) that is always connected and
 // answers the commands of CALVERENCommon.USBInterface from its own memory: NOR flash addressed in 16-bit words,
 // a byte-addressed EEPROM and the eMMC log store, plus simulated battery, locate and marker readings that match
-// the calibration references held in its flash. Memory lives as long as the process. Built by stubs/UsbDevice.
+// the calibration references held in its flash. It starts with one day's usage log. Memory lives as long as the process. Built by stubs/UsbDevice.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -96,6 +96,26 @@ namespace CalverenUsbInterfaceDll
                 WriteWords(0xF8000 + 256 + 32 * gain, factors);
             }
             WriteWords(0xF8000 + 576, new uint[] { 99, MarkerReadings[0, 0], MarkerReadings[0, 1], MarkerReadings[1, 0], 0, MarkerReadings[2, 0] });
+
+            // Log store: a directory entry in the first of the 22 directory sectors (schema, date, time, 3 spare
+            // bytes, first and last data sector, record count) and its three 132-byte usage records (schema, then
+            // the RTC date and time at byte 65).
+            DateTime day = DateTime.Today.AddDays(-1);
+            byte[] directory = new byte[512], records = new byte[512];
+            byte[] date = { (byte)day.Day, (byte)day.Month, (byte)day.Year, (byte)(day.Year >> 8) };
+            directory[0] = 1;
+            date.CopyTo(directory, 2);
+            directory[6] = 10;
+            Buffer.BlockCopy(new int[] { 3801110, 3801110, 3 }, 0, directory, 12, 12);
+            for (int r = 0; r < 3; r++)
+            {
+                records[132 * r] = 1;
+                date.CopyTo(records, 132 * r + 65);
+                records[132 * r + 69] = 10;
+                records[132 * r + 70] = (byte)(10 * r);
+            }
+            Emmc[3801088] = directory;
+            Emmc[3801110] = records;
         }
 
         public static bool Initialise()
