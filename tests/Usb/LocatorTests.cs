@@ -4,6 +4,10 @@ using ValtaVan.CALVERENData;
 using ValtaVan.CALVERENMessage;
 using Xunit;
 
+// The simulated locator and USBInterface's message buffers are one per process, so tests that talk to the
+// locator (here, Calibration, Survey, Tabs) must not run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.Usb
 {
     /// <summary>
