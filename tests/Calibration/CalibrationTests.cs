@@ -25,10 +25,11 @@ namespace Tests.Calibration
             USBInterface.New("CalverenUsbInterfaceDll.dll");
             ConnectionManager.Instance.MyUSBConnectionStatus = ConnectionManager.USBConnectionStatus.Connected;
             ConnectionManager.Instance.UnitHeader.SerialNumber = "RD8100-123456";
-            string szError = string.Empty;
-            WebServiceInterface.Instance.AddUserRecord(mUser, "pw", "Cal Tester", "", "Acme", "1 Road", "", "AB1 2CD", "", "UK", "", "", "0", "DISABLED", "0", "0", ref szError);
             CALVERENRegistry.Instance.SetUsername(mUser);
             CALVERENRegistry.Instance.SetPassword("pw");
+            string szPassword = string.Empty, szError = string.Empty;
+            CALVERENRegistry.Instance.GetPassword(ref szPassword);
+            WebServiceInterface.Instance.AddUserRecord(mUser, szPassword, "Cal Tester", "", "Acme", "1 Road", "", "AB1 2CD", "", "UK", "", "", "0", "DISABLED", "0", "0", ref szError);
         }
 
         [Fact]
@@ -47,8 +48,9 @@ namespace Tests.Calibration
         public void EcertPassesOnTheUnitsReadingsAndFailsWhenAReadingLeavesItsReference()
         {
             new ValidationThread(new ManualResetEvent(false), new ManualResetEvent(false), null).Run();
-            Assert.True(CalibrationData.Instance.Status);
-            Assert.True(CalibrationData.Instance.UnitValidationData.OverallStatus);
+            var v = CalibrationData.Instance.UnitValidationData;
+            Assert.True(CalibrationData.Instance.Status, CalibrationData.Instance.ErrorMessage);
+            Assert.True(v.OverallStatus, $"{v.HighFrequencyData.Status} {v.LowFrequencyData.Status} {v.EmsValidationData.Status} {v.FlashCalibrationData.SerialNumber}");
 
             // The unit's high frequency horizontal top reference (flash 0xB0000 + 1600, word 3) set five times the reading
             WriteFlashWord(0xB0000, 1600 + 6, BitConverter.ToUInt32(BitConverter.GetBytes(5.0f), 0));
@@ -68,7 +70,7 @@ namespace Tests.Calibration
         [Fact]
         public void EcertStaysDisabledUntilTheAccountHoldsCredits()
         {
-            ValtaVan.ValidationForm.ValidationForm form = new ValtaVan.ValidationForm.ValidationForm();
+            global::ValtaVan.ValidationForm.ValidationForm form = new global::ValtaVan.ValidationForm.ValidationForm();
             User user = new User();
             user.ReadFromRegistry();
             Assert.True(user.GetUserRecord());
