@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using CALVERENCommon.CommonData;
 using CALVERENCommon.WebServiceInterface;
 using Xunit;
 
@@ -28,20 +29,20 @@ namespace Tests.WebService
             Assert.NotEqual(-1, Service.UserExists(user, "pw1", ref exists, ref error, false));
             Assert.True(exists);
 
-            string name = "", access = "", company = "", a1 = "", a2 = "", post = "", county = "", country = "", tel = "", mobile = "", ecerts = "", privilege = "", note = "", marketing = "";
-            Assert.NotEqual(-1, Service.GetUserRecord(user, "pw1", ref name, ref access, ref company, ref a1, ref a2, ref post, ref county, ref country, ref tel, ref mobile, ref ecerts, ref privilege, ref note, ref marketing, ref error));
-            Assert.Equal(("Co", "0", "DISABLED"), (company, ecerts, privilege));
+            // Sign-in reads the record through the program's User (as LoginForm does).
+            User signedIn = new User { UserName = user, Password = "pw1" };
+            Assert.True(signedIn.GetUserRecord());
+            Assert.Equal(("Co", "0", "DISABLED"), (signedIn.Company, signedIn.EcertCount, signedIn.Privilege));
         }
 
         [Fact]
         public void WrongPasswordIsRefused()
         {
-            string user = Register("right"), error = string.Empty, ignored = string.Empty;
+            string user = Register("right"), error = string.Empty;
             bool exists = true;
             Assert.NotEqual(-1, Service.UserExists(user, "wrong", ref exists, ref error, false));
             Assert.False(exists);
-            Assert.Equal(-1, Service.GetUserRecord(user, "wrong", ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref ignored, ref error));
-            Assert.NotEmpty(error);
+            Assert.False(new User { UserName = user, Password = "wrong" }.GetUserRecord());
         }
 
         [Fact]
