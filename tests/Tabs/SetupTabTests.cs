@@ -13,23 +13,22 @@ namespace Tests.Tabs
     [Collection("Language files")]
     public class SetupTabTests
     {
-        // The Setup tab as sign-in leaves it: configuration to download from the web stand-in
-        static MenuForm OpenSetupTab(out Form host)
+        // The Setup tab, with the configuration to download from the web stand-in first (as sign-in may ask) or read from its file
+        static MenuForm OpenSetupTab(out Form host, bool download = false)
         {
-            CALVERENRegistry.Instance.SetConfigurationUpgrade(bool.TrueString);
+            CALVERENRegistry.Instance.SetConfigurationUpgrade(download.ToString());
             var menu = new MenuForm();
             host = TabTest.Host(menu);
             return menu;
         }
 
         [Fact]
-        public void ConfigurationDownloadFillsTheModelListAndTheOptionWidgets()
+        public void ConfigurationDownloadFillsTheModelList()
         {
-            var menu = OpenSetupTab(out var host);
+            var menu = OpenSetupTab(out var host, true);
             using (host)
             {
                 Assert.Contains("RD8100", menu.MenuEditorSelectModelComboBox.Items.Cast<string>());
-                Assert.True(TabTest.Find<RadioButton>(menu, "MetricRadioButton").Checked); // the UNITS option's pair, at its default
                 string upgrade = string.Empty;
                 CALVERENRegistry.Instance.GetConfigurationUpgrade(ref upgrade);
                 Assert.Equal(bool.FalseString, upgrade);
@@ -43,6 +42,7 @@ namespace Tests.Tabs
             var menu = OpenSetupTab(out var host);
             using (host)
             {
+                Assert.True(TabTest.Find<RadioButton>(menu, "MetricRadioButton").Checked); // the UNITS option's pair, at its default
                 TabTest.Find<RadioButton>(menu, "ImperialRadioButton").Checked = true;
                 menu.WriteSettingToolStripButton.Enabled = true;
                 menu.WriteSettingToolStripButton.PerformClick(); // returns when the write thread has closed the wait dialog
