@@ -638,8 +638,6 @@ namespace ValtaVan.UserAccountForm {
             // 
             this.mMessageImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("mMessageImageList.ImageStream")));
             this.mMessageImageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.mMessageImageList.Images.SetKeyName(0, "ReadMessage.bmp");
-            this.mMessageImageList.Images.SetKeyName(1, "UnreadMessage.bmp");
             // 
             // UserAccountForm
             // 
