@@ -19,8 +19,10 @@ namespace Tests.DataCollector
 {
     /// <summary>
     /// The Data Collector (001) on log files written the way ValtaVan's transfer writes them.
-    /// One class, so the tests that share the log folder and registry run one after another.
+    /// They share the log folder, selection file and registry with other tests, so they run alone.
     /// </summary>
+    [CollectionDefinition("DataCollector", DisableParallelization = true)]
+    [Collection("DataCollector")]
     public class DataCollectorTests
     {
         const string Serial = "98/765432";
