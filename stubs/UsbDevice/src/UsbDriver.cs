@@ -2,7 +2,7 @@
 // A simulated RD8100 locator (serial number RD8100-123456, USB product id 0x8100) that is always connected and
 // answers the commands of CALVERENCommon.USBInterface from its own memory: NOR flash addressed in 16-bit words,
 // a byte-addressed EEPROM and the eMMC log store, plus simulated battery, locate and marker readings that match
-// the calibration references held in its flash. It starts with one day's usage log. Memory lives as long as the process. Built by stubs/UsbDevice.
+// the calibration references held in its flash. It starts with one day's usage log and three survey logs. Memory lives as long as the process. Built by stubs/UsbDevice.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -57,7 +57,7 @@ namespace CalverenUsbInterfaceDll
             WriteWords(0xC0000, header);
 
             // Firmware versions: overall, then version/CRC/count for CALVEREN, USB1, USB2, bootloader, reserved, C6742; sum.
-            uint[] version = { 100, 100, 0, 0, 100, 0, 0, 100, 0, 0, 100, 0, 0, 0, 0, 0, 100, 0, 0, 0 };
+            uint[] version = { 20, 20, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 0, 0, 0, 1, 0, 0, 0 };
             version[19] = Sum(version, 19);
             WriteWords(0xC8000, version);
 
@@ -116,6 +116,30 @@ namespace CalverenUsbInterfaceDll
             }
             Emmc[3801088] = directory;
             Emmc[3801110] = records;
+
+            // Survey logs in EEPROM: their count at 512, then 144-byte records from 32768: locator data (index, mode,
+            // depth, current, CD phase, fault find, signal, gain, frequency, additional, GPS mode), CALVEREN data,
+            // GPS fix at 60, RTC date and time at 124, checksum (sum of the first 35 words) at 140.
+            Eeprom[512] = 3;
+            for (int n = 0; n < 3; n++)
+            {
+                System.IO.MemoryStream record = new System.IO.MemoryStream(Eeprom, 32768 + 144 * n, 144);
+                System.IO.BinaryWriter w = new System.IO.BinaryWriter(record);
+                w.Write((uint)(n + 1)); w.Write(0u); w.Write(1.2f + 0.3f * n); w.Write(0.05f * (n + 1)); w.Write(0f); w.Write(0f);
+                w.Write(400f + 50 * n); w.Write(30f); w.Write(33000f); w.Write(0u); w.Write(1u);
+                record.Position = 60;
+                w.Write((short)day.Year); w.Write((byte)day.Month); w.Write((byte)day.Day); w.Write(100000f + 1000 * n);
+                w.Write(51.5 + 0.001 * n); w.Write(-2.6 - 0.001 * n); w.Write(1u); w.Write(8u); w.Write(0.9f); w.Write(45f);
+                record.Position = 124;
+                w.Write(date); w.Write((byte)10); w.Write((byte)(10 * n));
+                uint sum = 0;
+                for (int i = 0; i < 35; i++)
+                {
+                    sum += BitConverter.ToUInt32(Eeprom, 32768 + 144 * n + 4 * i);
+                }
+                record.Position = 140;
+                w.Write(sum);
+            }
         }
 
         public static bool Initialise()
