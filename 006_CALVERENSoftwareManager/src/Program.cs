@@ -4,6 +4,8 @@ using CALVERENCommon;
 using CALVERENCommon.LanguageData;
 using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace CALVERENSoftwareManager
 {
 	static class Program

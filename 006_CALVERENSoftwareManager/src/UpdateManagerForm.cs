@@ -1674,6 +1674,7 @@ namespace CALVERENSoftwareManager
 			ReadConfigModeDBTable,
 			ReadConfigModeLinkDBTable,
 			ReadConfigMarkerLinkDBTable,
+			ReadConfigFeatureLinkDBTable,
 			ReadConfigAlphanumericDBTable,
 			ReadConfigAntennaModeDBTable,
 			ReadConfigCalibrationFrequencyIndexDBTable,

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Tests.LanguageEditor
 {
+    [Collection("Language files")]
     public class LanguageEditorTests
     {
         static readonly string Folder = ApplicationFileManagement.GetFolderPath(FolderType.CommonFolder) + @"\Languages";
@@ -51,7 +52,7 @@ namespace Tests.LanguageEditor
 
             grid.CurrentCell = grid[0, 0];
             Assert.Equal("ok", Find(form, grid, "ok", true, true, true));
-            Assert.Equal("Title bar", Find(form, grid, "title", false, false, true));
+            Assert.Equal("Title bar", Find(form, grid, "title b", false, false, true));
             Assert.Equal("Title bar", Find(form, grid, "Title", true, true, true));
             Assert.Equal("OK", Find(form, grid, "OK", true, true, false));
         }
