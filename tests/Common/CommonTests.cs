@@ -135,12 +135,11 @@ namespace Tests.Common
             // Installs the language files the program ships, as its installer does.
             string folder = ApplicationFileManagement.GetFolderPath(FolderType.CommonFolder) + @"\Languages";
             string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages");
-            if (Directory.Exists(folder)) Directory.Delete(folder, true);
             foreach (string file in Directory.GetFiles(shipped, "*.xml", SearchOption.AllDirectories))
             {
                 string target = folder + file.Substring(shipped.Length).Replace('/', '\\');
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
+                File.Copy(file, target, true);
             }
 
             LanguageData language = LanguageData.Instance;
@@ -149,18 +148,18 @@ namespace Tests.Common
             Assert.Equal("Hello", language.GetTagFromName("Tests.Common.Hello", "Hello"));
             Assert.Contains("<Field name=\"Tests.Common.Hello\">", File.ReadAllText(folder + @"\English\Language.xml"));
 
-            Directory.CreateDirectory(folder + @"\Deutsch");
-            File.WriteAllText(folder + @"\Deutsch\Language.xml", "<Fields><Language><![CDATA[Deutsch]]></Language><Field name=\"Tests.Common.Hello\"><Value><![CDATA[Hallo]]></Value></Field></Fields>");
+            Directory.CreateDirectory(folder + @"\Norsk");
+            File.WriteAllText(folder + @"\Norsk\Language.xml", "<Fields><Language><![CDATA[Norsk]]></Language><Field name=\"Tests.Common.Hello\"><Value><![CDATA[Hei]]></Value></Field></Fields>");
             language.CreateDataTable("ALL", "ALL");
-            language.CurrentLanguage = "Deutsch";
+            language.CurrentLanguage = "Norsk";
             language.WriteXML();
             language.CreateDataTable("ALL", "ALL");
-            Assert.Equal("Deutsch", language.CurrentLanguage);
-            Assert.Equal("Hallo", language.GetTagFromName("Tests.Common.Hello", "Hello"));
+            Assert.Equal("Norsk", language.CurrentLanguage);
+            Assert.Equal("Hei", language.GetTagFromName("Tests.Common.Hello", "Hello"));
 
             language.CurrentLanguage = "English";
             language.WriteXML();
-            Directory.Delete(folder + @"\Deutsch", true);
+            Directory.Delete(folder + @"\Norsk", true);
             language.CreateDataTable("ALL", "ALL");
             Assert.Equal("English", language.CurrentLanguage);
         }
