@@ -957,8 +957,8 @@ namespace CALVERENCommon.CALVERENData
                             ID = Convert.ToInt32(row[0]),
                             ModeID = Convert.ToInt32(row[1]),
                             MarkerID = Convert.ToInt32(row[2]),
-                            AdcSample = Convert.ToInt32(row[2]),
-                            RepeatControl = Convert.ToInt32(row[2])
+                            AdcSample = Convert.ToInt32(row[3]),
+                            RepeatControl = Convert.ToInt32(row[4])
                         };
 
                         Instance.ConfigData.AddMarkerModeData(data);
