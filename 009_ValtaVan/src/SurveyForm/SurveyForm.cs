@@ -305,7 +305,8 @@ namespace ValtaVan.SurveyForm
 
         /// <summary>
         /// Lists the serial numbers that have a survey file on the PC ('_' in a file name stands
-        /// for '/'), and selects the given one when listed, else the first.
+        /// for '/'), and selects the given one when listed, else the first; the selection fills
+        /// the grid.
         /// </summary>
         private void CreateSerialNumberList(string serialNumber)
         {
@@ -382,7 +383,6 @@ namespace ValtaVan.SurveyForm
                 CommonCALVERENData.Instance.SurveyData.Write(szFileName);
 
                 this.CreateSerialNumberList(serialNumber);
-                this.RunPopulateSurveyThread();
             }
             catch (Exception ex)
             {
@@ -523,7 +523,6 @@ namespace ValtaVan.SurveyForm
         private void SurveyImportEventHandler(object source, SurveyImportEventArgs e)
         {
             this.CreateSerialNumberList(e.mszSerialNumber);
-            this.RunPopulateSurveyThread();
         }
 
         /// <summary>
