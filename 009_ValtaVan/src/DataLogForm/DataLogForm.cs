@@ -17,7 +17,7 @@ namespace ValtaVan.DataLogForm
     using ValtaVan.MenuForm;
     using ValtaVan.CALVERENData;
     using ValtaVan.CALVERENThread;
-    using ValtaVan.PleaseWaitForm;
+    using CALVERENCommon.PleaseWaitForm;
     using ValtaVan.SystemMessageData;
 
     /// <summary>

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using ValtaVan.PleaseWaitForm;
+using CALVERENCommon.PleaseWaitForm;
 using ValtaVan.CALVERENData;
 using ValtaVan.CALVERENThread;
 using ValtaVan.Event;
