@@ -6,6 +6,7 @@ using CALVERENCommon.CommonData;
 using CALVERENCommon.USBInterface;
 using CALVERENCommon.WebServiceInterface;
 using ValtaVan.CALVERENData;
+using ValtaVan.CALVERENMessage;
 using ValtaVan.CALVERENThread;
 using Xunit;
 using ConnectionManager = ValtaVan.ConnectionManager.ConnectionManager;
@@ -24,7 +25,10 @@ namespace Tests.Calibration
         {
             USBInterface.New("CalverenUsbInterfaceDll.dll");
             ConnectionManager.Instance.MyUSBConnectionStatus = ConnectionManager.USBConnectionStatus.Connected;
-            ConnectionManager.Instance.UnitHeader.SerialNumber = "RD8100-123456";
+            // The unit's serial number from its factory configuration, as identification reads it
+            ConfigurationHeader header = new ConfigurationHeader();
+            Assert.Equal(0, new ConfigurationMessage().ReadSector(SectorMessage.Sector.FactoryConfiguration, ref header));
+            ConnectionManager.Instance.UnitHeader.SerialNumber = header.SerialNumber;
             CALVERENRegistry.Instance.SetUsername(mUser);
             CALVERENRegistry.Instance.SetPassword("pw");
             string szPassword = string.Empty, szError = string.Empty;
@@ -38,7 +42,7 @@ namespace Tests.Calibration
             new CalibrationThread(new ManualResetEvent(false), new ManualResetEvent(false), null).Run();
 
             Assert.True(CalibrationData.Instance.Status);
-            Assert.Equal("RD8100-123456", CalibrationData.Instance.UnitCalibrationData.FlashCalibrationData.SerialNumber);
+            Assert.Equal(ConnectionManager.Instance.UnitHeader.SerialNumber, CalibrationData.Instance.UnitCalibrationData.FlashCalibrationData.SerialNumber);
             Assert.Equal("01/12/2026", CalibrationData.Instance.UnitCalibrationData.FlashCalibrationData.CalibrationDate);
             Assert.Equal(mUser, CalibrationData.Instance.UnitCalibrationData.Customer);
             Assert.Equal("Acme,1 Road,UK,AB1 2CD", CalibrationData.Instance.UnitCalibrationData.CustomerAddress);
