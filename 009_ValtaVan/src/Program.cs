@@ -70,7 +70,6 @@ namespace ValtaVan
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            SplashScreen.SplashScreen.ShowSplashScreen();
             Program.MainForm = new ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance);
             Rentadex.Bellelor.LogManagement.LogManager.CollectMessagesLog?.LogMessage("Running NE...");
             // Handlers are attached just before the message loop and detached once Run returns, so
