@@ -2,7 +2,8 @@
 // A simulated RD8100 locator (serial number RD8100-123456, USB product id 0x8100) that is always connected and
 // answers the commands of CALVERENCommon.USBInterface from its own memory: NOR flash addressed in 16-bit words,
 // a byte-addressed EEPROM and the eMMC log store, plus simulated battery, locate and marker readings that match
-// the calibration references held in its flash. It starts with one day's usage log and three survey logs. Memory lives as long as the process. Built by stubs/UsbDevice.
+// the calibration references held in its flash. It starts with one day's usage log and three survey logs.
+// Memory lives as long as the process. Built by stubs/UsbDevice.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -17,6 +18,7 @@ namespace CalverenUsbInterfaceDll
         public static bool LowBattery;
 
         private const int UsbPid = 0x8100;      // LocatorProductTypes.RD8100_7100
+        private const string SerialNumber = "RD8100-123456", Product = "RD8100";
         private const int BadCommand = 104, BadLength = 100, BadChecksum = 103, InvalidSector = 111, Timeout = -7;
 
         private static readonly uint[] FlashId = { 0x2301, 0x6745, 0xAB89, 0xEFCD };
@@ -51,7 +53,7 @@ namespace CalverenUsbInterfaceDll
 
             // Factory configuration header: serial number, no modes, log menu and MMCSD/RTC enabled.
             uint[] header = new uint[24];
-            Buffer.BlockCopy(Encoding.ASCII.GetBytes("RD8100-123456"), 0, header, 0, 13);
+            Buffer.BlockCopy(Encoding.ASCII.GetBytes(SerialNumber), 0, header, 0, SerialNumber.Length);
             header[17] = 1;
             header[18] = 1;
             WriteWords(0xC0000, header);
@@ -80,7 +82,7 @@ namespace CalverenUsbInterfaceDll
 
             // Calibration certificate text (1024 words, NUL padded).
             uint[] certificate = new uint[1024];
-            byte[] text = Encoding.ASCII.GetBytes("H,FLASH_SERIAL,RD8100-123456\r\nH,PRODUCT,RD8100\r\nH,DATE_OF_CAL,01/12/2026\r\n");
+            byte[] text = Encoding.ASCII.GetBytes("H,FLASH_SERIAL," + SerialNumber + "\r\nH,PRODUCT," + Product + "\r\nH,DATE_OF_CAL,01/12/2026\r\n");
             Buffer.BlockCopy(text, 0, certificate, 0, text.Length);
             WriteWords(0xB8000, certificate);
 
