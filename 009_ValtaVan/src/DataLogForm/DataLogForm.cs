@@ -1106,7 +1106,8 @@ namespace ValtaVan.DataLogForm
                 }
 
                 // Run Data Collector
-                var processStartInfo = new ProcessStartInfo(CALVERENCommon.Properties.Settings.Default.DataCollectorAssemblyFileName, this.IsBlackBird ? "1" : "0")
+                // Started from the program's own folder, as Windows finds it there first (Mono looks only in PATH)
+                var processStartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, CALVERENCommon.Properties.Settings.Default.DataCollectorAssemblyFileName), this.IsBlackBird ? "1" : "0")
                 {
                     UseShellExecute = false
                 };
