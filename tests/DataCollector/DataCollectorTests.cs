@@ -173,6 +173,41 @@ namespace Tests.DataCollector
             finally { form.Close(); }
         }
 
+        [Fact]
+        public void FieldChooserHidesAndMovesColumnsAndSavesThem()
+        {
+            var form = OpenCollector();
+            try
+            {
+                var chooser = Field<CALVERENDataCollector.FieldChooserForm.FieldChooserForm>(form, "mFieldChooserForm");
+                chooser.Populate();
+                chooser.Show();
+                Application.DoEvents();
+                var list = Field<CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox>(chooser, "mCheckedListBox");
+                list.SelectedIndex = list.Items.IndexOf("Depth");
+                list.MoveSelectedItem(CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox.Direction.TOP);
+                // A press on the check box of "Log Reference" unchecks it.
+                var rectangle = list.GetItemRectangle(list.Items.IndexOf("Log Reference"));
+                Cursor.Position = list.PointToScreen(new System.Drawing.Point(rectangle.Left + 5, rectangle.Top + 2));
+                typeof(CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox).GetMethod("MouseDownEventHandler", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(list, new object[] { list, null });
+                typeof(CALVERENDataCollector.FieldChooserForm.FieldChooserForm).GetMethod("mOkButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chooser, new object[] { null, EventArgs.Empty });
+
+                var columns = Field<DataGridView>(form, "mDataGridView").Columns.Cast<DataGridViewColumn>().OrderBy(column => column.DisplayIndex).Select(column => column.HeaderText).ToList();
+                Assert.Equal("Depth", columns[0]);
+                Assert.DoesNotContain("Log Reference", columns);
+                var visible = new List<string>();
+                CALVERENDataCollector.DataCollectionData.DataCollectionData.Instance.GetVisibleFields(ref visible);
+                Assert.Equal(columns, visible);
+                Assert.Contains("<Name>Depth</Name>", File.ReadAllText(Path.Combine(CALVERENCommon.ApplicationFileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.FileManagement.FolderType.Root), "DataCollection.xml")));
+            }
+            finally
+            {
+                CALVERENDataCollector.DataCollectionData.DataCollectionData.Instance.Reset();
+                form.Close();
+            }
+        }
+
         class Fields : CollectionData
         {
             public Fields(string path) { mszVersionXML = path; ReadXML(); }

@@ -60,10 +60,12 @@ namespace CALVERENDataCollector.ExtCheckedListBox
                             bChecked = GetItemChecked(iIndex);
 
                             Items.Insert(0, this.SelectedItem);
-                            SetItemChecked(0, bChecked);
 
                             // The insert at 0 pushed the original down from iIndex to iIndex + 1.
+                            // The check is set after the removal: Mono's list keeps checks by item,
+                            // so removing the original would clear the copy's check too.
                             Items.RemoveAt(iIndex + 1);
+                            SetItemChecked(0, bChecked);
                             this.SelectedIndex = 0;
                         }
                         break;
@@ -75,10 +77,10 @@ namespace CALVERENDataCollector.ExtCheckedListBox
                             bChecked = GetItemChecked(iIndex);
 
                             Items.Insert(iIndex - 1, this.SelectedItem);
-                            SetItemChecked(iIndex - 1, bChecked);
 
                             // The insert at iIndex - 1 also pushed the original to iIndex + 1.
                             Items.RemoveAt(iIndex + 1);
+                            SetItemChecked(iIndex - 1, bChecked);
                             this.SelectedIndex = iIndex - 1;
                         }
                         break;
@@ -92,9 +94,9 @@ namespace CALVERENDataCollector.ExtCheckedListBox
                             // down gives [A,B,A,C], and removing index 0 leaves [B,A,C] with A
                             // selected at 1.
                             Items.Insert(iIndex + 2, this.SelectedItem);
-                            SetItemChecked(iIndex + 2, bChecked);
                                                         
                             Items.RemoveAt(iIndex);
+                            SetItemChecked(iIndex + 1, bChecked);
                             this.SelectedIndex = iIndex + 1;                            
                         }
                         break;
@@ -107,6 +109,7 @@ namespace CALVERENDataCollector.ExtCheckedListBox
                             Items.Add(this.SelectedItem, bChecked);
 
                             Items.RemoveAt(iIndex);                           
+                            SetItemChecked(iSize - 1, bChecked);
                             // The count is back to iSize after the add and the remove, so the last
                             // index is iSize - 1.
                             this.SelectedIndex = iSize - 1;
