@@ -79,7 +79,7 @@ namespace Tests.Tabs
         {
             string userName = AdvancedSetupTests.SignIn("DISABLED"), hash = string.Empty, error = string.Empty;
             CALVERENCommon.CALVERENRegistry.CALVERENRegistry.Instance.GetPassword(ref hash);
-            using (var main = new ValtaVan.ValtaVanForm(CALVERENCommon.CALVERENRegistry.CALVERENRegistry.Instance, CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance))
+            using (var main = new global::ValtaVan.ValtaVanForm(CALVERENCommon.CALVERENRegistry.CALVERENRegistry.Instance, CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance))
             {
                 main.Show();
                 TabTest.WhenShown("MessageBoxForm", f => f.DialogResult = DialogResult.Yes);

@@ -90,7 +90,7 @@ namespace Tests.Tabs
         public void TheTabIsShownOnlyToAPrivilegedUser()
         {
             string user = SignIn("DISABLED");
-            using (var main = new ValtaVan.ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance))
+            using (var main = new global::ValtaVan.ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance))
             {
                 main.Show();
                 var tabs = TabTest.Field<TabControl>(main, "mTabControl").TabPages;
