@@ -145,11 +145,6 @@ namespace CALVERENCommon.CALVERENLoggingData
             }
         }
 
-        public HeaderData Header
-        {
-            get { return mHeader; }
-        }
-
         public List<UnitLoggingData> UnitLoggingData
         {
             get { return mUnitLoggingData; }
