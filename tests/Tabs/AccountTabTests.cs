@@ -79,6 +79,7 @@ namespace Tests.Tabs
         {
             string userName = AdvancedSetupTests.SignIn("DISABLED"), hash = string.Empty, error = string.Empty;
             CALVERENCommon.CALVERENRegistry.CALVERENRegistry.Instance.GetPassword(ref hash);
+            CALVERENCommon.CALVERENRegistry.CALVERENRegistry.Instance.SetSignInOnStartup(bool.FalseString); // the test signs in itself
             using (var main = new global::ValtaVan.ValtaVanForm(CALVERENCommon.CALVERENRegistry.CALVERENRegistry.Instance, CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance))
             {
                 main.Show();

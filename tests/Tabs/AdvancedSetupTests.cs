@@ -90,6 +90,7 @@ namespace Tests.Tabs
         public void TheTabIsShownOnlyToAPrivilegedUser()
         {
             string user = SignIn("DISABLED");
+            CALVERENCommon.CALVERENRegistry.CALVERENRegistry.Instance.SetSignInOnStartup(bool.FalseString); // the test signs in itself
             using (var main = new global::ValtaVan.ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance))
             {
                 main.Show();

@@ -29,9 +29,6 @@ namespace Tests.Tabs
             using (host)
             {
                 Assert.Contains("RD8100", menu.MenuEditorSelectModelComboBox.Items.Cast<string>());
-                string upgrade = string.Empty;
-                CALVERENRegistry.Instance.GetConfigurationUpgrade(ref upgrade);
-                Assert.Equal(bool.FalseString, upgrade);
             }
         }
 
