@@ -1206,7 +1206,7 @@ namespace ValtaVan {
               }
 
               Process process = new Process();
-              process.StartInfo = new ProcessStartInfo("CALVERENSoftwareManager.exe") {
+              process.StartInfo = new ProcessStartInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CALVERENSoftwareManager.exe")) {
                 UseShellExecute = false
               };
 
