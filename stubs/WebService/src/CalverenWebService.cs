@@ -20,8 +20,12 @@ namespace WebServiceStandIn
         private static DataRow User(string email, string password)
         {
             DataRow row = Row("T_USER", "EmailAddress", email);
-            return row != null && (string)row["PassWord"] == password ? row : null;
+            return row != null && ((string)row["PassWord"] == password || Sha256((string)row["PassWord"]) == password) ? row : null;
         }
+
+        /// <summary>The client keeps the SHA-256 hex of the password (CALVERENRegistry.SetPassword) and later signs in with it.</summary>
+        private static string Sha256(string text) =>
+            string.Concat(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("x2")));
 
         private static DataRow SignedIn(string email, string password) => User(email, password) ?? throw Fault("Unknown user name or password");
 
