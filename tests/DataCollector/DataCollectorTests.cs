@@ -60,6 +60,32 @@ namespace Tests.DataCollector
             SelectionData.Write(new List<Selection> { selection });
         }
 
+        /// <summary>
+        /// Runs a test body on one thread shared by all these tests: Mono's WinForms waits for a
+        /// window's X events on the thread that made the first windows.
+        /// </summary>
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUiThread();
+
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+        {
+            var work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var thread = new System.Threading.Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        static void OnUi(Action body)
+        {
+            Exception error = null;
+            using (var done = new System.Threading.ManualResetEventSlim())
+            {
+                uiWork.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
         /// <summary>Opens the collector as its Main does; Load fills the grid through the populate worker.</summary>
@@ -78,134 +104,149 @@ namespace Tests.DataCollector
         [Fact]
         public void GridShowsTransferredLogsInChosenFormats()
         {
-            var form = OpenCollector();
-            try
+            OnUi(() =>
             {
-                var rows = Field<DataGridView>(form, "mDataGridView").Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells["Serial Number"].Value == Serial).ToList();
-                Assert.Equal(4, rows.Count);
-                var first = rows.OrderBy(row => row.Cells["Time"].Value.ToString()).First();
-                Assert.Equal("2026-12-14", first.Cells["Date"].Value.ToString());
-                Assert.Equal("10:30:00", first.Cells["Time"].Value.ToString());   // 09:30 UTC in Berlin
-                Assert.Equal("1.25", first.Cells["Depth"].Value.ToString());
-            }
-            finally { form.Close(); }
+                var form = OpenCollector();
+                try
+                {
+                    var rows = Field<DataGridView>(form, "mDataGridView").Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells["Serial Number"].Value == Serial).ToList();
+                    Assert.Equal(4, rows.Count);
+                    var first = rows.OrderBy(row => row.Cells["Time"].Value.ToString()).First();
+                    Assert.Equal("2026-12-14", first.Cells["Date"].Value.ToString());
+                    Assert.Equal("10:30:00", first.Cells["Time"].Value.ToString());   // 09:30 UTC in Berlin
+                    Assert.Equal("1.25", first.Cells["Depth"].Value.ToString());
+                }
+                finally { form.Close(); }
+            });
         }
 
         [Fact]
         public void LogReferenceOfSelectedRowsIsWrittenToTheFile()
         {
-            var form = OpenCollector();
-            try
+            OnUi(() =>
             {
-                var grid = Field<DataGridView>(form, "mDataGridView");
-                grid.ClearSelection();
-                foreach (DataGridViewRow row in grid.Rows)
-                    row.Selected = (string)row.Cells["Serial Number"].Value == Serial && row.Cells["Date"].Value.ToString() == "2026-12-15";
-                var control = Field<CALVERENDataCollector.ReferenceControl.ReferenceControl>(form, "mReferenceControl");
-                control.Text = "Pipe A";
-                typeof(CALVERENDataCollector.ReferenceControl.ReferenceControl).GetMethod("RaiseReferenceEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
+                var form = OpenCollector();
+                try
+                {
+                    var grid = Field<DataGridView>(form, "mDataGridView");
+                    grid.ClearSelection();
+                    foreach (DataGridViewRow row in grid.Rows)
+                        row.Selected = (string)row.Cells["Serial Number"].Value == Serial && row.Cells["Date"].Value.ToString() == "2026-12-15";
+                    var control = Field<CALVERENDataCollector.ReferenceControl.ReferenceControl>(form, "mReferenceControl");
+                    control.Text = "Pipe A";
+                    typeof(CALVERENDataCollector.ReferenceControl.ReferenceControl).GetMethod("RaiseReferenceEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
 
-                var logs = new CALVERENLoggingData();
-                Assert.True(CALVERENLoggingData.Read(CALVERENLoggingData.FileName(Serial), ref logs));
-                Assert.Equal(new[] { "", "", "Pipe A", "Pipe A" }, logs.UnitLoggingData.Select(log => log.UserData.Description).ToArray());
-            }
-            finally { form.Close(); }
+                    var logs = new CALVERENLoggingData();
+                    Assert.True(CALVERENLoggingData.Read(CALVERENLoggingData.FileName(Serial), ref logs));
+                    Assert.Equal(new[] { "", "", "Pipe A", "Pipe A" }, logs.UnitLoggingData.Select(log => log.UserData.Description).ToArray());
+                }
+                finally { form.Close(); }
+            });
         }
 
         [Fact]
         public void ExportsWriteTheSelectedRows()
         {
-            var form = OpenCollector();
-            try
+            OnUi(() =>
             {
-                var grid = Field<DataGridView>(form, "mDataGridView");
-                grid.ClearSelection();
-                foreach (DataGridViewRow row in grid.Rows)
-                    row.Selected = (string)row.Cells["Serial Number"].Value == Serial;
-                string folder = Path.Combine(Path.GetTempPath(), "dc-export-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(folder);
-                string Export(string name)
+                var form = OpenCollector();
+                try
                 {
-                    string file = Path.Combine(folder, name);
-                    typeof(CALVERENDataForm).GetField("mszFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
-                    form.Output();
-                    return file;
+                    var grid = Field<DataGridView>(form, "mDataGridView");
+                    grid.ClearSelection();
+                    foreach (DataGridViewRow row in grid.Rows)
+                        row.Selected = (string)row.Cells["Serial Number"].Value == Serial;
+                    string folder = Path.Combine(Path.GetTempPath(), "dc-export-" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(folder);
+                    string Export(string name)
+                    {
+                        string file = Path.Combine(folder, name);
+                        typeof(CALVERENDataForm).GetField("mszFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+                        form.Output();
+                        return file;
+                    }
+
+                    var csv = File.ReadAllLines(Export("logs.csv"));
+                    Assert.Equal(5, csv.Length);
+                    Assert.StartsWith("Serial Number", csv[0]);
+
+                    var workbook = new Microsoft.Office.Interop.Excel.Application().Workbooks.Open(Export("logs.xlsx"));
+                    var sheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[1];
+                    Assert.Equal("Serial Number", ((Microsoft.Office.Interop.Excel.Range)sheet.UsedRange.Cells[1, 1]).Value2);
+                    Assert.Equal(Serial, ((Microsoft.Office.Interop.Excel.Range)sheet.UsedRange.Cells[2, 1]).Value2);
+                    Assert.Equal(5, sheet.UsedRange.Rows.Count);
+
+                    // Only the rows with a GPS fix become placemarks.
+                    var placemarks = XDocument.Load(Export("logs.kml")).Descendants().Where(element => element.Name.LocalName == "Placemark" && element.Element(element.Name.Namespace + "Point") != null).ToList();
+                    Assert.Equal(2, placemarks.Count);
                 }
-
-                var csv = File.ReadAllLines(Export("logs.csv"));
-                Assert.Equal(5, csv.Length);
-                Assert.StartsWith("Serial Number", csv[0]);
-
-                var workbook = new Microsoft.Office.Interop.Excel.Application().Workbooks.Open(Export("logs.xlsx"));
-                var sheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[1];
-                Assert.Equal("Serial Number", ((Microsoft.Office.Interop.Excel.Range)sheet.UsedRange.Cells[1, 1]).Value2);
-                Assert.Equal(Serial, ((Microsoft.Office.Interop.Excel.Range)sheet.UsedRange.Cells[2, 1]).Value2);
-                Assert.Equal(5, sheet.UsedRange.Rows.Count);
-
-                // Only the rows with a GPS fix become placemarks.
-                var placemarks = XDocument.Load(Export("logs.kml")).Descendants().Where(element => element.Name.LocalName == "Placemark" && element.Element(element.Name.Namespace + "Point") != null).ToList();
-                Assert.Equal(2, placemarks.Count);
-            }
-            finally { form.Close(); }
+                finally { form.Close(); }
+            });
         }
 
         [Fact]
         public void DataFilterSelectionIsSavedAndShown()
         {
-            var form = OpenCollector();
-            try
+            OnUi(() =>
             {
-                var filter = Field<Form>(form, "mDataFilterForm");
-                filter.Show();
-                Application.DoEvents();
-                var unit = Field<TreeNode>(filter, "mParentNode").Nodes.Cast<TreeNode>().Single(node => node.Text == Serial);
-                Assert.Equal(new[] { "2026-12-14", "2026-12-15" }, unit.Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
-                unit.Nodes[1].Checked = false;
-                typeof(CALVERENDataCollector.DataFilterForm.DataFilterForm).GetMethod("mOKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { null, EventArgs.Empty });
+                var form = OpenCollector();
+                try
+                {
+                    var filter = Field<Form>(form, "mDataFilterForm");
+                    filter.Show();
+                    Application.DoEvents();
+                    var unit = Field<TreeNode>(filter, "mParentNode").Nodes.Cast<TreeNode>().Single(node => node.Text == Serial);
+                    Assert.Equal(new[] { "2026-12-14", "2026-12-15" }, unit.Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
+                    unit.Nodes[1].Checked = false;
+                    typeof(CALVERENDataCollector.DataFilterForm.DataFilterForm).GetMethod("mOKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { null, EventArgs.Empty });
 
-                var selections = new List<Selection>();
-                SelectionData.Read(ref selections);
-                Assert.Equal(new[] { Day1.ConvertDateToString(DateFormat.YYYYMMDDHHMMSS) }, selections.Single(selection => selection.SerialNumber == Serial).Dates);
-                var rows = Field<DataGridView>(form, "mDataGridView").Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells["Serial Number"].Value == Serial);
-                Assert.All(rows, row => Assert.Equal("2026-12-14", row.Cells["Date"].Value.ToString()));
-                Assert.Equal(2, rows.Count());
-            }
-            finally { form.Close(); }
+                    var selections = new List<Selection>();
+                    SelectionData.Read(ref selections);
+                    Assert.Equal(new[] { Day1.ConvertDateToString(DateFormat.YYYYMMDDHHMMSS) }, selections.Single(selection => selection.SerialNumber == Serial).Dates);
+                    var rows = Field<DataGridView>(form, "mDataGridView").Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells["Serial Number"].Value == Serial);
+                    Assert.All(rows, row => Assert.Equal("2026-12-14", row.Cells["Date"].Value.ToString()));
+                    Assert.Equal(2, rows.Count());
+                }
+                finally { form.Close(); }
+            });
         }
 
         [Fact]
         public void FieldChooserHidesAndMovesColumnsAndSavesThem()
         {
-            var form = OpenCollector();
-            try
+            OnUi(() =>
             {
-                var chooser = Field<CALVERENDataCollector.FieldChooserForm.FieldChooserForm>(form, "mFieldChooserForm");
-                chooser.Populate();
-                chooser.Show();
-                Application.DoEvents();
-                var list = Field<CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox>(chooser, "mCheckedListBox");
-                list.SelectedIndex = list.Items.IndexOf("Depth");
-                list.MoveSelectedItem(CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox.Direction.TOP);
-                // A press on the check box of "Log Reference" unchecks it.
-                var rectangle = list.GetItemRectangle(list.Items.IndexOf("Log Reference"));
-                Cursor.Position = list.PointToScreen(new System.Drawing.Point(rectangle.Left + 5, rectangle.Top + 2));
-                typeof(CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox).GetMethod("MouseDownEventHandler", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(list, new object[] { list, null });
-                typeof(CALVERENDataCollector.FieldChooserForm.FieldChooserForm).GetMethod("mOkButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chooser, new object[] { null, EventArgs.Empty });
+                var form = OpenCollector();
+                try
+                {
+                    var chooser = Field<CALVERENDataCollector.FieldChooserForm.FieldChooserForm>(form, "mFieldChooserForm");
+                    chooser.Populate();
+                    chooser.Show();
+                    Application.DoEvents();
+                    var list = Field<CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox>(chooser, "mCheckedListBox");
+                    list.SelectedIndex = list.Items.IndexOf("Depth");
+                    list.MoveSelectedItem(CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox.Direction.TOP);
+                    // A press on the check box of "Log Reference" unchecks it.
+                    var rectangle = list.GetItemRectangle(list.Items.IndexOf("Log Reference"));
+                    Cursor.Position = list.PointToScreen(new System.Drawing.Point(rectangle.Left + 5, rectangle.Top + 2));
+                    typeof(CALVERENDataCollector.ExtCheckedListBox.ExtCheckedListBox).GetMethod("MouseDownEventHandler", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(list, new object[] { list, null });
+                    typeof(CALVERENDataCollector.FieldChooserForm.FieldChooserForm).GetMethod("mOkButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chooser, new object[] { null, EventArgs.Empty });
 
-                var columns = Field<DataGridView>(form, "mDataGridView").Columns.Cast<DataGridViewColumn>().OrderBy(column => column.DisplayIndex).Select(column => column.HeaderText).ToList();
-                Assert.Equal("Depth", columns[0]);
-                Assert.DoesNotContain("Log Reference", columns);
-                var visible = new List<string>();
-                CALVERENDataCollector.DataCollectionData.DataCollectionData.Instance.GetVisibleFields(ref visible);
-                Assert.Equal(columns, visible);
-                Assert.Contains("<Name>Depth</Name>", File.ReadAllText(Path.Combine(CALVERENCommon.ApplicationFileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.FileManagement.FolderType.Root), "DataCollection.xml")));
-            }
-            finally
-            {
-                CALVERENDataCollector.DataCollectionData.DataCollectionData.Instance.Reset();
-                form.Close();
-            }
+                    var columns = Field<DataGridView>(form, "mDataGridView").Columns.Cast<DataGridViewColumn>().OrderBy(column => column.DisplayIndex).Select(column => column.HeaderText).ToList();
+                    Assert.Equal("Depth", columns[0]);
+                    Assert.DoesNotContain("Log Reference", columns);
+                    var visible = new List<string>();
+                    CALVERENDataCollector.DataCollectionData.DataCollectionData.Instance.GetVisibleFields(ref visible);
+                    Assert.Equal(columns, visible);
+                    Assert.Contains("<Name>Depth</Name>", File.ReadAllText(Path.Combine(CALVERENCommon.ApplicationFileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.FileManagement.FolderType.Root), "DataCollection.xml")));
+                }
+                finally
+                {
+                    CALVERENDataCollector.DataCollectionData.DataCollectionData.Instance.Reset();
+                    form.Close();
+                }
+            });
         }
 
         class Fields : CollectionData

@@ -12,6 +12,8 @@ namespace CALVERENCommon.PleaseWaitForm
     {
         private readonly Label mTextLabel;
         private readonly ProgressBar mProgressBar;
+        private bool mbShown;
+        private bool mbClosePending;
 
         public PleaseWaitForm()
         {
@@ -39,6 +41,39 @@ namespace CALVERENCommon.PleaseWaitForm
             else
             {
                 mTextLabel.Text = szText;
+            }
+        }
+
+        /// <summary>
+        /// Shows the window until Close. A Close that comes before the window is up (a fast worker
+        /// hands back while it is still being mapped) is kept and done once it is shown.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            mbClosePending = false;
+            return base.ShowDialog();
+        }
+
+        public new void Close()
+        {
+            if (mbShown)
+            {
+                base.Close();
+            }
+            else
+            {
+                mbClosePending = true;
+            }
+        }
+
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            mbShown = Visible;
+            if (mbShown && mbClosePending)
+            {
+                mbClosePending = false;
+                BeginInvoke(new MethodInvoker(() => base.Close()));
             }
         }
 
