@@ -22,9 +22,9 @@ namespace Tests.Tabs
                 File.WriteAllBytes(Path.Combine(folder, module + ".bin"), new byte[] { 1, 2, 3, 4, 5, 6, 7, (byte)overall });
             System.GC.Collect(); // FirmwareVersion.Read leaves the file open until its stream is finalized
             System.GC.WaitForPendingFinalizers();
-            File.WriteAllText(Path.Combine(folder, "version.xml"), $"<Version><Product>M-LOCATOR</Product><Overall>{overall}</Overall><CALVEREN>{overall}</CALVEREN>" +
+            File.WriteAllText(Path.Combine(folder, CALVERENCommon.Properties.Settings.Default.VersionXmlFileName), $"<Version><Product>M-LOCATOR</Product><Overall>{overall}</Overall><CALVEREN>{overall}</CALVEREN>" +
                 "<USB1>1</USB1><USB2>1</USB2><Bootloader>1</Bootloader><C6742>1</C6742></Version>");
-            ConnectionManager.Instance.PCFirmwareVersion.Read(Path.Combine(folder, "version.xml"));
+            ConnectionManager.Instance.PCFirmwareVersion.Read(Path.Combine(folder, CALVERENCommon.Properties.Settings.Default.VersionXmlFileName));
         }
 
         static SoftwareForm OpenTab(uint unit, uint pc)
