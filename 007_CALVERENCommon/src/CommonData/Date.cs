@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Globalization;
 
 namespace CALVERENCommon.CommonData
@@ -24,6 +25,7 @@ namespace CALVERENCommon.CommonData
     /// A calendar date as the locator and the data files keep it: day, month and year.
     /// </summary>
     [Serializable]
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public class Date
     {
         private static readonly string[] formatStrings = { "dd/MM/yy", "MM/dd/yy", "dd/MM/yyyy", "MM/dd/yyyy", "dd/MMM/yy", "dd/MMM/yyyy", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMddHHmmss" };
@@ -126,6 +128,7 @@ namespace CALVERENCommon.CommonData
     /// A time of day as the locator keeps it: hour, minute and second.
     /// </summary>
     [Serializable]
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public class Time
     {
         private byte mHour;

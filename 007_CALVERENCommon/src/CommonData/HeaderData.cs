@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace CALVERENCommon.CommonData
 {
@@ -59,6 +60,7 @@ namespace CALVERENCommon.CommonData
     /// The layout version of a data log record.
     /// </summary>
     [Serializable]
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public class Schema
     {
         private ushort mValue;
