@@ -18,11 +18,11 @@ namespace Tests.LanguageEditor
         // The program's language files: Control.xml names the current language, one folder per language.
         static void Seed()
         {
+            if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
             Directory.CreateDirectory(Folder);
             File.WriteAllText(Folder + @"\Control.xml", "<Fields><Current><![CDATA[English]]></Current></Fields>");
             Language("English", "OK", "Title bar", "Ok", "Go");
             Language("Deutsch", "ok", "Titel", "Ok", "Los");
-            if (Directory.Exists(Folder + @"\Francais")) Directory.Delete(Folder + @"\Francais", true);
             LanguageData.Instance.CreateDataTable("ALL", "ALL");
         }
 
@@ -72,7 +72,6 @@ namespace Tests.LanguageEditor
             DataTable table = LanguageData.Instance.DataTable;
             Assert.True(rebuilt);
             Assert.Equal(table.Rows.Cast<DataRow>().Select(r => r["English"]), table.Rows.Cast<DataRow>().Select(r => r["Francais"]));
-            Directory.Delete(Folder + @"\Francais", true);
         }
 
         [Fact]
