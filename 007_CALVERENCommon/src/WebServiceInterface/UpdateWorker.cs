@@ -25,7 +25,7 @@ namespace CALVERENCommon.WebServiceInterface
                 {
                     // The update tool is started as a separate process and is not awaited, so the
                     // configuration check below runs regardless of what the tool does.
-                    new Process { StartInfo = new ProcessStartInfo(Settings.Default.UpdateManagerExecutableFileName) { UseShellExecute = false } }.Start();
+                    new Process { StartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.Default.UpdateManagerExecutableFileName)) { UseShellExecute = false } }.Start();
                 }
 
                 LocatorProductClassification configUpgradeRange = (LocatorProductClassification)e.Argument;
