@@ -39,4 +39,12 @@ if ! web_up; then
   fi
 fi
 # --- end web service ---
+# --- First start: what the installer would leave in the data folder ---
+# The language files 007 ships (Languages/Control.xml and Languages/<language>/Language.xml) go into the programs'
+# data folder when it has none yet.
+data_dir="${XDG_DATA_HOME:-$HOME/.local/share}/Bellelor/CALVEREN"
+if [ ! -f "$data_dir/Languages/Control.xml" ]; then
+  mkdir -p "$data_dir" && cp -r "$here/../007_CALVERENCommon/Languages" "$data_dir/"
+fi
+# --- end first start ---
 "$@"

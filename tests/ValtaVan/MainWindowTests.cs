@@ -63,7 +63,7 @@ namespace Tests.ValtaVan
             using (OpenMainWindow())
             {
                 Manager manager = Manager.Instance;
-                Assert.True(manager.UnitHeader.LogMenuEnabled && manager.UnitHeader.MmcsdRtcEnabled);
+                Assert.True(WaitFor(() => manager.UnitHeader.LogMenuEnabled && manager.UnitHeader.MmcsdRtcEnabled));
                 Assert.NotEqual(0u, manager.CALVERENFirmwareVersion.OverallVersion);
                 Assert.True(manager.LocatorSettingData.AntennaEnabledFlags.Count + manager.LocatorSettingData.ModeEnabledFlags.Count > 0);
                 Assert.Equal(5, manager.LocatorSettingData.CustomFrequencies.Count);
