@@ -51,13 +51,13 @@ namespace Tests.Calibration
         [Fact]
         public void EcertPassesOnTheUnitsReadingsAndFailsWhenAReadingLeavesItsReference()
         {
-            // The unit's own readings pass both frequency validations against its references and the server's limits.
-            // (The overall verdict also needs the marker (EMS) test for serial numbers other than 10/71.. and 10/81.., which
-            // units without a marker loop never run, so it is not asserted for the stand-in's serial number.)
+            // The unit's own readings pass both frequency validations against its references and the server's limits;
+            // a 10/81 unit without a marker loop is judged on those two alone.
             new ValidationThread(new ManualResetEvent(false), new ManualResetEvent(false), null).Run();
             Assert.True(CalibrationData.Instance.Status, CalibrationData.Instance.ErrorMessage);
             Assert.True(CalibrationData.Instance.UnitValidationData.HighFrequencyData.Status);
             Assert.True(CalibrationData.Instance.UnitValidationData.LowFrequencyData.Status);
+            Assert.True(CalibrationData.Instance.UnitValidationData.OverallStatus);
 
             // The unit's high frequency horizontal top reference (flash 0xB0000 + 1600, word 3) set five times the reading
             WriteFlashWord(0xB0000, 1600 + 6, BitConverter.ToUInt32(BitConverter.GetBytes(5.0f), 0));
