@@ -58,12 +58,12 @@ namespace Tests.Tabs
                 {
                     TabTest.WhenShown("RegistrationForm", f =>
                     {
-                        f.Controls.OfType<TextBox>().Single().Text = "RD8100-123456";
+                        f.Controls.OfType<TextBox>().Single().Text = "10/81PXL-123456";
                         ((Button)f.AcceptButton).PerformClick();
                     });
                     TabTest.Click(tab, "mRegisterToolStripButton_Click");
                 }
-                Assert.Equal("RD8100-123456", list.Items.Cast<ListViewItem>().Single().Text); // the repeat was refused
+                Assert.Equal("10/81PXL-123456", list.Items.Cast<ListViewItem>().Single().Text); // the repeat was refused
 
                 list.Items[0].Selected = true;
                 TabTest.WhenShown("MessageBoxForm", f => f.DialogResult = DialogResult.Yes);

@@ -63,7 +63,7 @@ namespace Tests.Tabs
         public void SetupWrittenToTheUnitIsReadBackAndLogged()
         {
             TabTest.ConnectUnit();
-            ConnectionManager.Instance.UnitHeader.SerialNumber = "RD8100-123456";
+            ConnectionManager.Instance.UnitHeader.SerialNumber = "10/81PXL-123456";
             ConnectionManager.Instance.UnitHeader.MmcsdRtcEnabled = true;
             ConnectionManager.Instance.EcertData = ReadEcert(); // as identify leaves it
             string user = SignIn("ENABLED");
@@ -83,7 +83,7 @@ namespace Tests.Tabs
             EcertData unit = ReadEcert();
             Assert.Equal(dispatch + 10 * 86400u, unit.CalSafeDate);
             Assert.Equal(1u, unit.CalSafeEnabled);
-            Assert.True(LogRecorded(user + " ; Setup Update RD8100-123456"));
+            Assert.True(LogRecorded(user + " ; Setup Update 10/81PXL-123456"));
         }
     
         [Fact]

@@ -13,16 +13,16 @@ namespace Tests.Tabs
     [Collection("Language files")]
     public class SoftwareTabTests
     {
-        // The firmware package the software manager installs for the simulated unit (serial RD8100-...: M-LOCATOR modules)
+        // The firmware package the software manager installs for the simulated unit (serial 10/81...: RD-71K81K modules)
         static void PlacePackage(uint overall)
         {
-            string folder = Path.Combine(ApplicationFileManagement.GetFolderPath(FolderType.ApplicationImages), "M-LOCATOR");
+            string folder = Path.Combine(ApplicationFileManagement.GetFolderPath(FolderType.ApplicationImages), "RD-71K81K");
             Directory.CreateDirectory(folder);
-            foreach (string module in new[] { "app0", "app1", "Languages", "C6742" })
+            foreach (string module in new[] { "loc_prd1", "loc_usb", "Language", "C6742" })
                 File.WriteAllBytes(Path.Combine(folder, module + ".bin"), new byte[] { 1, 2, 3, 4, 5, 6, 7, (byte)overall });
             System.GC.Collect(); // FirmwareVersion.Read leaves the file open until its stream is finalized
             System.GC.WaitForPendingFinalizers();
-            File.WriteAllText(Path.Combine(folder, CALVERENCommon.Properties.Settings.Default.VersionXmlFileName), $"<Version><Product>M-LOCATOR</Product><Overall>{overall}</Overall><CALVEREN>{overall}</CALVEREN>" +
+            File.WriteAllText(Path.Combine(folder, CALVERENCommon.Properties.Settings.Default.VersionXmlFileName), $"<Version><Product>RD-71K81K</Product><Overall>{overall}</Overall><CALVEREN>{overall}</CALVEREN>" +
                 "<USB1>1</USB1><USB2>1</USB2><Bootloader>1</Bootloader><C6742>1</C6742></Version>");
             ConnectionManager.Instance.PCFirmwareVersion.Read(Path.Combine(folder, CALVERENCommon.Properties.Settings.Default.VersionXmlFileName));
         }
@@ -54,7 +54,7 @@ namespace Tests.Tabs
 
         static SoftwareForm WriteFirmware(uint overall)
         {
-            ConnectionManager.Instance.UnitHeader.SerialNumber = "RD8100-123456";
+            ConnectionManager.Instance.UnitHeader.SerialNumber = "10/81PXL-123456";
             var tab = OpenTab(0, 0);
             PlacePackage(overall);
             tab.WriteSoftwareToolStripButton.Enabled = true;

@@ -89,9 +89,9 @@ namespace Tests.Tabs
         public void LogsTransferredFromTheUnitAreListedAndClearingTheUnitNeedsThePrivilege()
         {
             TabTest.ConnectUnit();
-            ConnectionManager.Instance.UnitHeader.SerialNumber = "RD8100-123456";
+            ConnectionManager.Instance.UnitHeader.SerialNumber = "10/81PXL-123456";
             Assert.True(UnitLogCount() > 0);
-            File.Delete(CALVERENLoggingData.FileName("RD8100-123456"));
+            File.Delete(CALVERENLoggingData.FileName("10/81PXL-123456"));
             string userName = AdvancedSetupTests.SignIn("DISABLED");
             var user = new User();
             user.ReadFromRegistry();
@@ -101,9 +101,9 @@ namespace Tests.Tabs
                 Assert.True(TabTest.Field<ListView>(tab, "mDataLoggingCALVERENListView").Items.Count > 0);
                 TabTest.Click(tab, "mDataLoggingCALVERENTransferAllToolStripMenuItem_Click");
                 Assert.True(LoggingData.Instance.Status);
-                Assert.True(File.Exists(CALVERENLoggingData.FileName("RD8100-123456")));
-                Assert.True(File.Exists(CALVERENLoggingIndexData.FileName("RD8100-123456")));
-                tab.DataLoggingSerialNumberToolStripComboBox.SelectedItem = "RD/8100-123456"; // the list's form of a serial without '/'
+                Assert.True(File.Exists(CALVERENLoggingData.FileName("10/81PXL-123456")));
+                Assert.True(File.Exists(CALVERENLoggingIndexData.FileName("10/81PXL-123456")));
+                tab.DataLoggingSerialNumberToolStripComboBox.SelectedItem = "10/81PXL-123456"; // listed as the unit reports it
                 Assert.True(TabTest.Field<ListView>(tab, "mDataLoggingPCListView").Items.Count > 0);
 
                 Assert.True(user.GetUserRecord());

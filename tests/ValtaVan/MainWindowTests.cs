@@ -46,7 +46,7 @@ namespace Tests.ValtaVan
         {
             var form = new ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance);
             form.Show();
-            Assert.True(WaitFor(() => Manager.Instance.UnitHeader.SerialNumber == "RD8100-10/81-123456" && !Application.OpenForms.OfType<CALVERENCommon.PleaseWaitForm.PleaseWaitForm>().Any()));
+            Assert.True(WaitFor(() => Manager.Instance.UnitHeader.SerialNumber == "10/81PXL-123456" && !Application.OpenForms.OfType<CALVERENCommon.PleaseWaitForm.PleaseWaitForm>().Any()));
             return form;
         }
 

@@ -72,7 +72,7 @@ namespace Tests.WebService
             DataTable table = new DataTable { TableName = "T_CONFIG" };
             string error = string.Empty;
             Assert.NotEqual(-1, Service.GetAllConfigRecords(ref table, ref error));
-            DataRow row = table.Rows.Cast<DataRow>().Single(r => r[2].ToString() == "RD8100");
+            DataRow row = table.Rows.Cast<DataRow>().Single(r => r[2].ToString() == "10/81PXL");
             Assert.Equal(20, row.ItemArray.Length);
         }
     }

@@ -1,5 +1,5 @@
 // STAND-IN for the locator's USB driver library (CalverenUsbInterfaceDll.dll) and for the locator behind it.
-// A simulated RD8100 locator (serial number RD8100-10/81-123456: an RD8100 without a marker loop, USB product id 0x8100) that is always connected and
+// A simulated RD8100 locator (serial number 10/81PXL-123456, product code 10/81PXL: an RD8100 without a marker loop, USB product id 0x8100) that is always connected and
 // answers the commands of CALVERENCommon.USBInterface from its own memory: NOR flash addressed in 16-bit words,
 // a byte-addressed EEPROM and the eMMC log store, plus simulated battery, locate and marker readings that match
 // the calibration references held in its flash. It starts with one day's usage log and three survey logs.
@@ -18,7 +18,7 @@ namespace CalverenUsbInterfaceDll
         public static bool LowBattery;
 
         private const int UsbPid = 0x8100;      // LocatorProductTypes.RD8100_7100
-        private const string SerialNumber = "RD8100-10/81-123456", Product = "RD8100";
+        private const string SerialNumber = "10/81PXL-123456", Product = "RD8100";
         private const int BadCommand = 104, BadLength = 100, BadChecksum = 103, InvalidSector = 111, Timeout = -7;
 
         private static readonly uint[] FlashId = { 0x2301, 0x6745, 0xAB89, 0xEFCD };
