@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Net;
 using System.Threading;
 using CALVERENCommon.CALVERENRegistry;
@@ -58,6 +60,11 @@ namespace Tests.Calibration
             Assert.True(CalibrationData.Instance.UnitValidationData.HighFrequencyData.Status);
             Assert.True(CalibrationData.Instance.UnitValidationData.LowFrequencyData.Status);
             Assert.True(CalibrationData.Instance.UnitValidationData.OverallStatus);
+            // Its certificate is due 366 days after its issue date
+            string file = string.Empty;
+            CalibrationData.Instance.UnitValidationData.SaveHtml(ref file, ConnectionManager.Instance.UnitHeader.SerialNumber, "RD8100");
+            DateTime due = DateTime.ParseExact(CalibrationData.Instance.UnitValidationData.IssueDate, "dd/MM/yyyy", CultureInfo.InvariantCulture).AddDays(366);
+            Assert.Contains("Calibration Due Date:</b>  " + new Date(due).ConvertDateToString(CALVERENRegistry.Instance.GetDateFormat()), File.ReadAllText(file));
 
             // The unit's high frequency horizontal top reference (flash 0xB0000 + 1600, word 3) set five times the reading
             WriteFlashWord(0xB0000, 1600 + 6, BitConverter.ToUInt32(BitConverter.GetBytes(5.0f), 0));

@@ -340,8 +340,11 @@ namespace ValtaVan.CALVERENThread
 
                 CalibrationData.Instance.UnitValidationData.FlashCalibrationData.SerialNumber = ConnectionManager.ConnectionManager.Instance.UnitHeader.SerialNumber;
 
-                // The issue date uses the local clock, while the age check uses UTC.
-                CalibrationData.Instance.UnitValidationData.IssueDate = DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                // The issue date uses the local clock, while the age check uses UTC. The due date is
+                // the issue date plus the eCert validity period set above.
+                DateTime myIssueDate = DateTime.Now;
+                CalibrationData.Instance.UnitValidationData.IssueDate = myIssueDate.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                CalibrationData.Instance.UnitValidationData.ExpiryDate = new Date(myIssueDate.AddDays(ConnectionManager.ConnectionManager.Instance.EcertData.EcertValidityPeriod)).ConvertDateToString(DateFormat.ddmmyyyy);
 
                 // CALL VALIDATION BLOCK MESSAGE FOR HIGH FREQUENCY
                 ValidationFrequencyData hfData = new ValidationFrequencyData();
