@@ -70,6 +70,8 @@ namespace ValtaVan
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Brings the data folder up to the installation's copy (languages, icon list, firmware packages) before anything reads it.
+            CALVERENCommon.ApplicationFileManagement.SynchronizeDestinationDataDirectoriesToSource();
             Program.MainForm = new ValtaVanForm(CALVERENRegistry.Instance, WebServiceInterface.Instance);
             Rentadex.Bellelor.LogManagement.LogManager.CollectMessagesLog?.LogMessage("Running NE...");
             // Handlers are attached just before the message loop and detached once Run returns, so

@@ -216,7 +216,7 @@ namespace CALVERENCommon.Properties
 
         [ApplicationScopedSetting]
         [DebuggerNonUserCode]
-        [DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>RD7000</string>\r\n  <string>RD7100</string>\r\n  <string>RD8000</string>\r\n  <string>RD8100</string>\r\n</ArrayOfString>")]
+        [DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>M-LOCATOR</string>\r\n  <string>RD-7K18K1CALVEREN</string>\r\n  <string>RD-71K81K</string>\r\n</ArrayOfString>")]
         public StringCollection FirmwareFolderNames => (StringCollection)this["FirmwareFolderNames"];
 
         [ApplicationScopedSetting]
@@ -226,7 +226,7 @@ namespace CALVERENCommon.Properties
 
         [ApplicationScopedSetting]
         [DebuggerNonUserCode]
-        [DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>Config.bin</string>\r\n  <string>Config_RD7100_8100.bin</string>\r\n  <string>Config_RD8100_Calveren.bin</string>\r\n  <string>Option.bin</string>\r\n  <string>Calibration.bin</string>\r\n</ArrayOfString>")]
+        [DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>Config.bin</string>\r\n  <string>Config_RD7100_8100.bin</string>\r\n  <string>Config_RD8100_Calveren.bin</string>\r\n  <string>Option.bin</string>\r\n  <string>Calibration.bin</string>\r\n  <string>Config.bin.bak</string>\r\n  <string>Config_RD7100_8100.bin.bak</string>\r\n  <string>Config_RD8100_Calveren.bin.bak</string>\r\n  <string>Option.bin.bak</string>\r\n  <string>Calibration.bin.bak</string>\r\n  <string>DataCollection.xml</string>\r\n  <string>DataSelection.xml</string>\r\n</ArrayOfString>")]
         public StringCollection ApplicationGeneratedFileNames => (StringCollection)this["ApplicationGeneratedFileNames"];
     }
 }
