@@ -39,12 +39,12 @@ if ! web_up; then
   fi
 fi
 # --- end web service ---
-# --- First start: what the installer would leave in the data folder ---
-# The language files 007 ships (Languages/Control.xml and Languages/<language>/Language.xml) go into the programs'
-# data folder when it has none yet.
-data_dir="${XDG_DATA_HOME:-$HOME/.local/share}/Bellelor/CALVEREN"
-if [ ! -f "$data_dir/Languages/Control.xml" ]; then
-  mkdir -p "$data_dir" && cp -r "$here/../007_CALVERENCommon/Languages" "$data_dir/"
-fi
-# --- end first start ---
+# --- Installer stand-in (stubs/Installer) ---
+# Fills the installation's data folder, FileManager.SourceDataDirectory (CommonApplicationData/Bellelor/CALVEREN, under
+# Mono /usr/share/Bellelor/CALVEREN), with what an installation ships, where a file there is missing or older: 007's
+# language files (Languages/Control.xml and Languages/<language>/Language.xml) and stubs/Installer (the KML icon list
+# Png.xml, the simulated locator's firmware package RD-71K81K). ValtaVan's start copies them into the data folder.
+source_dir=/usr/share/Bellelor/CALVEREN
+mkdir -p "$source_dir" && cp -ru "$here/../007_CALVERENCommon/Languages" "$here/Installer/." "$source_dir/"
+# --- end installer ---
 "$@"
