@@ -60,6 +60,17 @@ namespace Tests.SoftwareManager
         }
 
         [Fact]
+        public void InstalledFirmwarePackageReachesTheDataFolderAtStartAndItsServedUpdateIsOffered()
+        {
+            // As ValtaVan's start does, from the installation's data folder (filled by stubs/run-with-stubs.sh)
+            ApplicationFileManagement.SynchronizeDestinationDataDirectoriesToSource();
+            Assert.True(File.Exists(Path.Combine(Images, "Png.xml")));
+            Assert.Equal(new System.Version(2, 0), ApplicationFileManagement.ReadActiveLocalFirmwarePackages().Single(p => p.ProductName == "RD-71K81K").OverallFirmwareVersion);
+            using var form = OpenForm();
+            Assert.True(Row(form, "RD-71K81K").Checked); // 2.0 installed, 2.1 served
+        }
+
+        [Fact]
         public void ConfigurationIsRebuiltFromTheServiceTables()
         {
             CALVERENData data = CALVERENData.Instance;
