@@ -92,7 +92,6 @@ namespace ValtaVan.GPSDistanceControl
             // 
             // mYesButton
             // 
-            this.mYesButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.mYesButton.FlatAppearance.BorderSize = 0;
             this.mYesButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.mYesButton.Image = global::ValtaVan.Properties.Resources.Apply;
