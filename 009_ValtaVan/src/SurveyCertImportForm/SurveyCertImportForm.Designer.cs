@@ -141,7 +141,6 @@ namespace ValtaVan.SurveyCertImportForm
             // 
             // mButtonPanel
             // 
-            this.mButtonPanel.AutoSize = true;
             this.mButtonPanel.BackColor = System.Drawing.Color.DimGray;
             this.mButtonPanel.Controls.Add(this.mExitButton);
             this.mButtonPanel.Controls.Add(this.mImportFileButton);
