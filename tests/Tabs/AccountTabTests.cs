@@ -44,6 +44,28 @@ namespace Tests.Tabs
         }
 
         [Fact]
+        public void AnEditKeepsTheTypedPasswordUntilANewOneIsSaved()
+        {
+            string userName = AdvancedSetupTests.SignIn("DISABLED"), error = string.Empty; // typed password "pw"
+            var tab = OpenTab(out var host);
+            using (host)
+                foreach (string password in new[] { null, "pw3" }) // the form holds the stored hash unless one is typed
+                {
+                    TabTest.WhenShown("UserDetailsForm", f =>
+                    {
+                        TabTest.Field<RichTextBox>(f, "mCountyRichTextBox").Text = "Kent"; // the one field SignIn leaves empty
+                        if (password != null) TabTest.Field<TextBox>(f, "mPasswordTextBox").Text = TabTest.Field<TextBox>(f, "mConfirmPasswordTextBox").Text = password;
+                        TabTest.Field<Button>(f, "mRegisterButton").PerformClick();
+                    });
+                    TabTest.Click(tab, "mEditUserDetailsLinkLabel_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                    bool oldSignsIn = false, newSignsIn = false;
+                    CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance.UserExists(userName, "pw", ref oldSignsIn, ref error, false);
+                    CALVERENCommon.WebServiceInterface.WebServiceInterface.Instance.UserExists(userName, "pw3", ref newSignsIn, ref error, false);
+                    Assert.Equal((password == null, password != null), (oldSignsIn, newSignsIn));
+                }
+        }
+
+        [Fact]
         public void AWarrantyRegistrationIsListedRefusedWhenRepeatedAndDeleted()
         {
             AdvancedSetupTests.SignIn("DISABLED");

@@ -20,12 +20,15 @@ namespace WebServiceStandIn
         private static DataRow User(string email, string password)
         {
             DataRow row = Row("T_USER", "EmailAddress", email);
-            return row != null && ((string)row["PassWord"] == password || Sha256((string)row["PassWord"]) == password) ? row : null;
+            return row != null && (string)row["PassWord"] == Hash(password) ? row : null;
         }
 
-        /// <summary>The client keeps the SHA-256 hex of the password (CALVERENRegistry.SetPassword) and later signs in with it.</summary>
-        private static string Sha256(string text) =>
-            string.Concat(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("x2")));
+        /// <summary>
+        /// Passwords are kept as their SHA-256 hex. The client keeps that hex too (CALVERENRegistry.SetPassword) and
+        /// sends it to sign in, and as the password of an edit that leaves it alone; as there, 64 characters are the hex itself.
+        /// </summary>
+        private static string Hash(string password) => password == null || password.Length == 64 ? password :
+            string.Concat(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(password)).Select(b => b.ToString("x2")));
 
         private static DataRow SignedIn(string email, string password) => User(email, password) ?? throw Fault("Unknown user name or password");
 
@@ -81,7 +84,7 @@ namespace WebServiceStandIn
             lock (Store.Lock)
             {
                 if (Row("T_USER", "EmailAddress", szEmailAddress) != null) throw Fault("Email Address Already Exists in Database");
-                return Store.Add("T_USER", szEmailAddress, szPassWord, szRealName, szAccess, szCompany, szAddressLine1, szAddressLine2, szPostCode, szCountyState, szCountryRegion, szTelephoneNumber, szMobileNumber, "0", "DISABLED", szNotification, szMarketingNotification);
+                return Store.Add("T_USER", szEmailAddress, Hash(szPassWord), szRealName, szAccess, szCompany, szAddressLine1, szAddressLine2, szPostCode, szCountyState, szCountryRegion, szTelephoneNumber, szMobileNumber, "0", "DISABLED", szNotification, szMarketingNotification);
             }
         }
 
@@ -94,7 +97,7 @@ namespace WebServiceStandIn
                 DataRow r = SignedIn(szOldEmailAddress, szOldPassWord);
                 DataRow other = Row("T_USER", "EmailAddress", szNewEmailAddress);
                 if (other != null && other != r) throw Fault("Email Address Already Exists in Database");
-                r["EmailAddress"] = szNewEmailAddress; r["PassWord"] = szNewPassWord; r["RealName"] = szRealName; r["Access"] = szAccess;
+                r["EmailAddress"] = szNewEmailAddress; r["PassWord"] = Hash(szNewPassWord); r["RealName"] = szRealName; r["Access"] = szAccess;
                 r["Company"] = szCompany; r["AddressLine1"] = szAddressLine1; r["AddressLine2"] = szAddressLine2; r["PostCode"] = szPostCode;
                 r["CountyState"] = szCountyState; r["CountryRegion"] = szCountryRegion; r["TelephoneNumber"] = szTelephoneNumber;
                 r["MobileNumber"] = szMobileNumber; r["Notification"] = szNotification; r["MarketingNotification"] = szMarketingNotification;
