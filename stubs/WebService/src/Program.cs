@@ -1,6 +1,7 @@
 // STAND-IN, not the real web service: a small SOAP server for trials and tests on this machine.
 // It listens on http://127.0.0.1:18450/, hands /CalverenWebService.asmx requests to ASP.NET (hosted in
-// this process) and serves the files behind the DOCSERVER system record at /Download?filename=NAME.
+// this process), serves the files behind the DOCSERVER system record at /Download?filename=NAME and, at /Manual
+// (the program's SupportWebsiteUrl/UserManualUrlPath), a placeholder page in place of the Operation Manual.
 // Usage: mono WebServiceStandIn.exe [working folder] [port]. The working folder receives the data file
 // (seeded from Data/CalverenWebService.xml when missing), the .asmx, a bin/ copy of this assembly (as .dll, where ASP.NET looks for the class)
 // and the zipped download packages built from Data/Downloads/<name>/.
@@ -15,6 +16,9 @@ namespace WebServiceStandIn
 {
     internal static class Program
     {
+        private const string ManualPage = "<html><head><title>Operation Manual (placeholder)</title></head><body><h1>Operation Manual</h1>" +
+            "<p>Placeholder page of the web service stand-in: the real Operation Manual is not part of this code.</p></body></html>";
+
         private static int Main(string[] args)
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -57,6 +61,14 @@ namespace WebServiceStandIn
             HttpListenerResponse response = context.Response;
             try
             {
+                if (request.Url.AbsolutePath.Equals("/Manual", StringComparison.OrdinalIgnoreCase))
+                {
+                    byte[] page = System.Text.Encoding.UTF8.GetBytes(ManualPage);
+                    response.ContentType = "text/html; charset=utf-8";
+                    response.ContentLength64 = page.Length;
+                    response.OutputStream.Write(page, 0, page.Length);
+                    return;
+                }
                 if (request.Url.AbsolutePath.Equals("/Download", StringComparison.OrdinalIgnoreCase))
                 {
                     string file = Path.Combine(downloads, Path.GetFileName(request.QueryString["filename"] ?? string.Empty));
