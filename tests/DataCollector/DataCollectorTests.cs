@@ -185,6 +185,38 @@ namespace Tests.DataCollector
         }
 
         [Fact]
+        public void KmlOfLogsTransferredFromTheUnitHasPlacemarksAtTheirFixes()
+        {
+            OnUi(() =>
+            {
+                Tests.Tabs.TabTest.ConnectUnit();
+                global::ValtaVan.ConnectionManager.ConnectionManager.Instance.UnitHeader.SerialNumber = "10/81PXL-123456";
+                typeof(global::ValtaVan.ConnectionManager.IdentifyThread).GetMethod("ReadLoggingControlData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new global::ValtaVan.ConnectionManager.IdentifyThread(null, null, null), null);
+                var tab = new global::ValtaVan.DataLogForm.DataLogForm(new global::ValtaVan.MenuForm.MenuForm());
+                using (Tests.Tabs.TabTest.Host(tab))
+                {
+                    tab.Open(); // Usage-Logging, Transfer All, then View's selection of the unit
+                    Tests.Tabs.TabTest.Click(tab, "mDataLoggingCALVERENTransferAllToolStripMenuItem_Click");
+                    tab.DataLoggingSerialNumberToolStripComboBox.SelectedItem = "10/81PXL-123456";
+                    Tests.Tabs.TabTest.Click(tab, "CreateSelectionXML", isEventHandler: false);
+                }
+                var form = new CALVERENDataForm(false);
+                form.Show();
+                Application.DoEvents();
+                try
+                {
+                    Field<DataGridView>(form, "mDataGridView").SelectAll();
+                    string file = Path.Combine(Path.GetTempPath(), "dc-unit-" + Guid.NewGuid().ToString("N") + ".kml");
+                    typeof(CALVERENDataForm).GetField("mszFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+                    form.Output();
+                    var points = XDocument.Load(file).Descendants().Where(element => element.Name.LocalName == "Point").Select(point => point.Elements().Single().Value);
+                    Assert.Equal(new[] { "-2.601,51.501,45", "-2.602,51.502,45" }, points.OrderBy(point => point).ToArray());
+                }
+                finally { form.Close(); }
+            });
+        }
+
+        [Fact]
         public void DataFilterSelectionIsSavedAndShown()
         {
             OnUi(() =>

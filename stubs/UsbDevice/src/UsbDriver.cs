@@ -101,7 +101,8 @@ namespace CalverenUsbInterfaceDll
 
             // Log store: a directory entry in the first of the 22 directory sectors (schema, date, time, 3 spare
             // bytes, first and last data sector, record count) and its three 132-byte usage records (schema, then
-            // the RTC date and time at byte 65).
+            // the RTC date and time at byte 65; the last two with a GPS fix at 73, laid out as UnitLoggingGpsData:
+            // date, UTC, dilution, altitude, geoid, DGPS time and id, geoid units, fix, satellites, altitude units, latitude, longitude).
             DateTime day = DateTime.Today.AddDays(-1);
             byte[] directory = new byte[512], records = new byte[512];
             byte[] date = { (byte)day.Day, (byte)day.Month, (byte)day.Year, (byte)(day.Year >> 8) };
@@ -115,6 +116,12 @@ namespace CalverenUsbInterfaceDll
                 date.CopyTo(records, 132 * r + 65);
                 records[132 * r + 69] = 10;
                 records[132 * r + 70] = (byte)(10 * r);
+                if (r > 0)
+                {
+                    System.IO.BinaryWriter gps = new System.IO.BinaryWriter(new System.IO.MemoryStream(records, 132 * r + 73, 56));
+                    gps.Write((short)day.Year); gps.Write((byte)day.Month); gps.Write((byte)day.Day); gps.Write(100000f + 1000 * r); gps.Write(0.9f); gps.Write(45f);
+                    gps.Write(0f); gps.Write(0u); gps.Write(0u); gps.Write(new byte[] { 1, 1, 8, 1 }); gps.Write(51.5 + 0.001 * r); gps.Write(-2.6 - 0.001 * r);
+                }
             }
             Emmc[3801088] = directory;
             Emmc[3801110] = records;
