@@ -11,6 +11,7 @@ using CALVERENCommon.LanguageData;
 using CALVERENCommon.WebServiceInterface;
 using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 using ValtaVan;
+using ValtaVan.CALVERENMessage;
 using Xunit;
 using Manager = ValtaVan.ConnectionManager.ConnectionManager;
 
@@ -67,6 +68,21 @@ namespace Tests.ValtaVan
                 Assert.NotEqual(0u, manager.CALVERENFirmwareVersion.OverallVersion);
                 Assert.True(manager.LocatorSettingData.AntennaEnabledFlags.Count + manager.LocatorSettingData.ModeEnabledFlags.Count > 0);
                 Assert.Equal(5, manager.LocatorSettingData.CustomFrequencies.Count);
+            }
+        }
+
+        [Fact]
+        public void IdentifyShowsTheUnitsSettingsOnTheSetupTab()
+        {
+            using (ValtaVanForm form = OpenMainWindow())
+            {
+                // The unit's model is already selected, so only identify can bring the unit's values onto the tab
+                foreach (byte units in new byte[] { 1, 0 })
+                {
+                    Assert.Equal(0, EepromMessage.Write(0x000 + 5, new byte[] { units }, 1)); // GlobalModeData.DepthUnits
+                    Call(form, "mSerialNumberToolStripStatusLabel_Click"); // the serial number link re-identifies
+                    Assert.Equal(units == 1, Tests.Tabs.TabTest.Find<RadioButton>(Get<Control>(form, "mMenuForm"), "ImperialRadioButton").Checked);
+                }
             }
         }
 

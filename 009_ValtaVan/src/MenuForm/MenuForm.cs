@@ -148,9 +148,11 @@ namespace ValtaVan.MenuForm
 					if (mMenuEditorSelectModelComboBox.Items.Contains(MenuEditorData.Instance.MenuSettingValue.RDMDisplay))
 						mMenuEditorSelectModelComboBox.SelectedItem = MenuEditorData.Instance.MenuSettingValue.RDMDisplay;
 					// If the selection did not move, SelectedIndexChanged is not raised, so the
-					// widgets are rebuilt by calling the handler directly. Otherwise the
-					// assignment above has already rebuilt them. The comparison is case-sensitive.
-					if (string.Compare(szSerialNumber, MenuEditorData.Instance.MenuSettingValue.RDMDisplay, false) == 0)
+					// widgets are rebuilt by calling the handler directly, for the saved setting
+					// or for settings read from the unit and not yet shown (identify leaves the
+					// selection on the unit's model). Otherwise the assignment above has already
+					// rebuilt them. The comparison is case-sensitive.
+					if (string.Compare(szSerialNumber, MenuEditorData.Instance.MenuSettingValue.RDMDisplay, false) == 0 || ConnectionManager.ConnectionManager.Instance.LocatorSettingData.ReadLocatorSetting)
 						mMenuEditorSelectModelComboBox_SelectedIndexChanged(this, new EventArgs());
 				}
 			}
