@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CALVERENCommon.CALVERENRegistry;
 using ValtaVan.CALVERENData;
@@ -41,14 +43,25 @@ namespace Tests.Tabs
             {
                 Assert.True(TabTest.Find<RadioButton>(menu, "MetricRadioButton").Checked); // the UNITS option's pair, at its default
                 TabTest.Find<RadioButton>(menu, "ImperialRadioButton").Checked = true;
-                menu.WriteSettingToolStripButton.Enabled = true;
-                menu.WriteSettingToolStripButton.PerformClick(); // returns when the write thread has closed the wait dialog
-                Assert.True(MenuEditorData.Instance.Status);
+                TabTest.Find<ComboBox>(menu, "POWER_FREQUENCYComboBox").SelectedIndex = 1; // 60 Hz
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(TabTest.Find<Panel>(menu, "RADIOPanel").Controls.OfType<CheckBox>().Single(), new object[] { EventArgs.Empty }); // the Radio mode off
+                Write(menu);
 
-                uint units = 0;
+                uint global = 0, units = 0, modes = 0;
+                Assert.Equal(0, EepromMessage.ReadUInt32(0x000, ref global)); // GlobalModeData: Mode, Volume, PowerFrequency, ...
+                Assert.Equal(1u, global >> 16 & 0xFF);
                 Assert.Equal(0, EepromMessage.ReadUInt32(0x000 + 5, ref units)); // GlobalModeData.DepthUnits
                 Assert.Equal(1u, units & 0xFF);
+                Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_ENABLEMENT, ref modes)); // power, radio, 8 kHz, 33 kHz
+                Assert.Equal(0x01010001u, modes);
             }
+        }
+
+        static void Write(MenuForm menu)
+        {
+            menu.WriteSettingToolStripButton.Enabled = true;
+            menu.WriteSettingToolStripButton.PerformClick(); // returns when the write thread has closed the wait dialog
+            Assert.True(MenuEditorData.Instance.Status);
         }
 
         [Fact]

@@ -142,6 +142,19 @@ namespace CalverenUsbInterfaceDll
                 record.Position = 140;
                 w.Write(sum);
             }
+
+            // Settings in EEPROM, one byte a value, for the options the served configuration offers: the mode flags
+            // (power, radio, 8 kHz, 33 kHz) at 0x500; markers on and unit configurable (power, water, PDE power,
+            // sanitary, telephone, gas, ...) at 0x580 and 0x850; five custom frequencies of 8 bytes (frequency,
+            // enabled, CD, 2 spare) at 0x900, all off. The global mode values at 0 stay 0: 50 Hz, metric.
+            new byte[] { 1, 1, 1, 1 }.CopyTo(Eeprom, 0x500);
+            new byte[] { 0, 1, 0, 0, 0, 1 }.CopyTo(Eeprom, 0x580);
+            new byte[] { 0, 1, 0, 0, 0, 1 }.CopyTo(Eeprom, 0x850);
+            uint[] frequencies = { 98, 128, 256, 512, 640 };
+            for (int i = 0; i < frequencies.Length; i++)
+            {
+                BitConverter.GetBytes(frequencies[i]).CopyTo(Eeprom, 0x900 + 8 * i);
+            }
         }
 
         public static bool Initialise()
