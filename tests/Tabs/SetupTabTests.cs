@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CALVERENCommon.CALVERENRegistry;
+using CustomFrequenciesControl;
 using ValtaVan.CALVERENData;
 using ValtaVan.CALVERENMessage;
 using ValtaVan.MenuEditorForm;
@@ -54,6 +55,27 @@ namespace Tests.Tabs
                 Assert.Equal(1u, units & 0xFF);
                 Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_ENABLEMENT, ref modes)); // power, radio, 8 kHz, 33 kHz
                 Assert.Equal(0x01010001u, modes);
+            }
+        }
+
+        [Fact]
+        public void ACustomFrequencysCdFlagIsWrittenToTheUnit()
+        {
+            TabTest.ConnectUnit();
+            var menu = OpenSetupTab(out var host);
+            using (host)
+            {
+                var custom = TabTest.Find<CustomFrequencies>(menu, "CUSTOM_FREQUENCIESCustomFrequencies");
+                custom.Enable(2, true);
+                custom.EnableCD(2, true);
+                custom.SetFrequency(2, 300);
+                Write(menu);
+
+                uint frequency = 0, flags = 0;
+                Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_CUSTOM_FREQ + 8, ref frequency)); // the second of five: frequency, enabled, CD, 2 spare
+                Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_CUSTOM_FREQ + 12, ref flags));
+                Assert.Equal(300u, frequency);
+                Assert.Equal(0x0101u, flags & 0xFFFF);
             }
         }
 

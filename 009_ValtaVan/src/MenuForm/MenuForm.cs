@@ -1101,6 +1101,7 @@ namespace ValtaVan.MenuForm
 			{
 				customFrequency.enabled = customFrequenciesControl.IsEnabled(boxNumber);
 				customFrequency.sonde_line = customFrequenciesControl.IsSonde(boxNumber);
+				customFrequency.cd_enabled = customFrequenciesControl.IsCheckedCD(boxNumber);
 
 				// A sonde entry keeps its frequency in the low bits and sets the top two bits as a
 				// marker. PopulateCustomFrequenciesControl and OpenSettingEvent test for it with
