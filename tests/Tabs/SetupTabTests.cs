@@ -1,6 +1,9 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CALVERENCommon.CALVERENRegistry;
+using CustomFrequenciesControl;
 using ValtaVan.CALVERENData;
 using ValtaVan.CALVERENMessage;
 using ValtaVan.MenuEditorForm;
@@ -41,14 +44,46 @@ namespace Tests.Tabs
             {
                 Assert.True(TabTest.Find<RadioButton>(menu, "MetricRadioButton").Checked); // the UNITS option's pair, at its default
                 TabTest.Find<RadioButton>(menu, "ImperialRadioButton").Checked = true;
-                menu.WriteSettingToolStripButton.Enabled = true;
-                menu.WriteSettingToolStripButton.PerformClick(); // returns when the write thread has closed the wait dialog
-                Assert.True(MenuEditorData.Instance.Status);
+                TabTest.Find<ComboBox>(menu, "POWER_FREQUENCYComboBox").SelectedIndex = 1; // 60 Hz
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(TabTest.Find<Panel>(menu, "RADIOPanel").Controls.OfType<CheckBox>().Single(), new object[] { EventArgs.Empty }); // the Radio mode off
+                Write(menu);
 
-                uint units = 0;
+                uint global = 0, units = 0, modes = 0;
+                Assert.Equal(0, EepromMessage.ReadUInt32(0x000, ref global)); // GlobalModeData: Mode, Volume, PowerFrequency, ...
+                Assert.Equal(1u, global >> 16 & 0xFF);
                 Assert.Equal(0, EepromMessage.ReadUInt32(0x000 + 5, ref units)); // GlobalModeData.DepthUnits
                 Assert.Equal(1u, units & 0xFF);
+                Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_ENABLEMENT, ref modes)); // power, radio, 8 kHz, 33 kHz
+                Assert.Equal(0x01010001u, modes);
             }
+        }
+
+        [Fact]
+        public void ACustomFrequencysCdFlagIsWrittenToTheUnit()
+        {
+            TabTest.ConnectUnit();
+            var menu = OpenSetupTab(out var host);
+            using (host)
+            {
+                var custom = TabTest.Find<CustomFrequencies>(menu, "CUSTOM_FREQUENCIESCustomFrequencies");
+                custom.Enable(2, true);
+                custom.EnableCD(2, true);
+                custom.SetFrequency(2, 300);
+                Write(menu);
+
+                uint frequency = 0, flags = 0;
+                Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_CUSTOM_FREQ + 8, ref frequency)); // the second of five: frequency, enabled, CD, 2 spare
+                Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_CUSTOM_FREQ + 12, ref flags));
+                Assert.Equal(300u, frequency);
+                Assert.Equal(0x0101u, flags & 0xFFFF);
+            }
+        }
+
+        static void Write(MenuForm menu)
+        {
+            menu.WriteSettingToolStripButton.Enabled = true;
+            menu.WriteSettingToolStripButton.PerformClick(); // returns when the write thread has closed the wait dialog
+            Assert.True(MenuEditorData.Instance.Status);
         }
 
         [Fact]
