@@ -414,7 +414,7 @@ namespace CustomFrequenciesControl
             // CustomFrequencies
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.panelCustomFrequency1);
             this.Controls.Add(this.panelCustomFrequency5);

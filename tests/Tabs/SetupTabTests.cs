@@ -66,6 +66,9 @@ namespace Tests.Tabs
             using (host)
             {
                 var custom = TabTest.Find<CustomFrequencies>(menu, "CUSTOM_FREQUENCIESCustomFrequencies");
+                // The CD box lies inside the control as the tab sizes it (under Mono's font scaling too), where a click reaches it
+                var cd = TabTest.Find<CheckBox>(custom, "checkBoxCustumFrequency2CD");
+                Assert.True(custom.ClientRectangle.Contains(custom.PointToClient(cd.PointToScreen(new System.Drawing.Point(cd.Width / 2, cd.Height / 2)))));
                 custom.Enable(2, true);
                 custom.EnableCD(2, true);
                 custom.SetFrequency(2, 300);
