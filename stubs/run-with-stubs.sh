@@ -22,16 +22,18 @@ fi
 # --- Web service stand-in (stubs/WebService) ---
 # Unless something answers on 127.0.0.1:18450 already, starts the SOAP stand-in there (the setting
 # LiveCalverenWebServiceUrl points at it), waits until it answers, and stops it when the command ends. Its data
-# file goes to a fresh temp folder, seeded from stubs/WebService/Data, so a run never changes the tree.
+# file, seeded from stubs/WebService/Data, lives in the home (~/.web-service-stand-in), so its records last from one
+# start to the next, as a real service's do, and a run never changes the tree.
 # Server folder: $WEB_SERVICE_DIR, by default stubs/WebService/bin/Debug.
 web_up() { (exec 3<>/dev/tcp/127.0.0.1/18450) 2>/dev/null; }
 if ! web_up; then
   web_exe="${WEB_SERVICE_DIR:-$here/WebService/bin/Debug}/WebServiceStandIn.exe"
   if [ -f "$web_exe" ]; then
-    web_dir=$(mktemp -d)
+    web_dir="$HOME/.web-service-stand-in"
+    mkdir -p "$web_dir"
     mono "$web_exe" "$web_dir" 18450 >"$web_dir/server.log" 2>&1 &
     web_pid=$!
-    trap 'kill $web_pid 2>/dev/null; wait $web_pid 2>/dev/null; rm -rf "$web_dir"' EXIT
+    trap 'kill $web_pid 2>/dev/null; wait $web_pid 2>/dev/null' EXIT
     for _ in $(seq 150); do web_up && break; sleep 0.2; done
     web_up || { echo "run-with-stubs: web service stand-in did not start:" >&2; cat "$web_dir/server.log" >&2; }
   else

@@ -24,6 +24,9 @@ namespace Tests.ValtaVan
     [Collection("Language files")]
     public class MainWindowTests
     {
+        // As Program.Main does, the start's synchronization brings the installation's language files before the main window reads them.
+        static MainWindowTests() => ApplicationFileManagement.SynchronizeDestinationDataDirectoriesToSource();
+
         static T Get<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
@@ -241,6 +244,19 @@ namespace Tests.ValtaVan
                 Directory.Delete(folder + @"\Deutsch", true);
                 LanguageData.Instance.CreateDataTable("ALL", "ALL");
             }
+        }
+
+        [Fact]
+        public void SecondStartFromTheSameHomeSynchronizesAndReadsOneLanguageFile()
+        {
+            // Program.Main's path twice in one home: the synchronization, then the language table.
+            for (int start = 0; start < 2; ++start)
+            {
+                ApplicationFileManagement.SynchronizeDestinationDataDirectoriesToSource();
+                LanguageData.Instance.CreateDataTable("ALL", "ALL");
+            }
+            Assert.Single(Directory.GetFiles(ApplicationFileManagement.GetFolderPath(FolderType.CommonFolder) + @"\Languages\English"));
+            Assert.Equal("English", LanguageData.Instance.CurrentLanguage);
         }
 
         [Fact]

@@ -200,7 +200,7 @@ namespace CALVERENCommon.LanguageData
 				}
 				
 				//Once we have our current language, we can get the xml containing that language
-				if (!File.Exists(szCurrentLanguagePath + @"\Language.Xml"))
+				if (!File.Exists(szCurrentLanguagePath + @"\Language.xml"))
 				{
 					//File doesn't exist so create it
 					string szTempXml = string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + Environment.NewLine +
@@ -208,7 +208,7 @@ namespace CALVERENCommon.LanguageData
 						"<Language><![CDATA[{0}]]></Language>" + Environment.NewLine +
 						"</Fields>", mszCurrentLanguage);
 					
-					File.WriteAllText(szCurrentLanguagePath + @"\Language.Xml", szTempXml);
+					File.WriteAllText(szCurrentLanguagePath + @"\Language.xml", szTempXml);
 				}
 
 				//Once we find our current language and optain the xml
