@@ -121,6 +121,20 @@ namespace Tests.DataCollector
         }
 
         [Fact]
+        public void OptionsShowTheOffsetOfTheSavedTimeZone()
+        {
+            OnUi(() =>
+            {
+                CALVERENRegistry.Instance.SetTimeZone("Asia/Kolkata");
+                using (var options = new CALVERENDataCollector.OptionsForm.OptionsForm())
+                {
+                    options.Show();
+                    Assert.Equal("UTC+05:30", Field<Label>(options, "mUTCLabel").Text);
+                }
+            });
+        }
+
+        [Fact]
         public void LogReferenceOfSelectedRowsIsWrittenToTheFile()
         {
             OnUi(() =>

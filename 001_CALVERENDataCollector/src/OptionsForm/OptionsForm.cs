@@ -223,8 +223,9 @@ namespace CALVERENDataCollector.OptionsForm
 				// The Id string is both the stored value and the list item.
 				string szNewTimeZone = mTimeZoneComboBox.SelectedItem.ToString ();
 
-				if (szOldTimeZone != szNewTimeZone)
-				{	
+				bool bChanged = szOldTimeZone != szNewTimeZone;
+
+				if (bChanged)
 					CALVERENRegistry.Instance.SetTimeZone (szNewTimeZone);
 
 					TimeZoneInfo tzLocal = TimeZoneInfo.Local;
@@ -259,11 +260,10 @@ namespace CALVERENDataCollector.OptionsForm
 						}
 					}
 
-					if (mbMessageCallback)
+					if (bChanged && mbMessageCallback)
 					{
 						mDisplayEvent (this, new EventArgs ());
 					}
-				}
             }
             catch (Exception ex)
             {
