@@ -40,6 +40,7 @@ namespace LanguageForm
 		/// </summary>
 		private bool							mbCallback;
 		private bool							mbFindFormOpen;
+		private bool							mbSaveFailed;
 		
 		/// <summary>
 		/// An index of -1 means the item should be found by name when the combos are filled.
@@ -109,7 +110,7 @@ namespace LanguageForm
 					// names the application and the text after it names the form, so "Setup.Main"
 					// gives "Setup" and "Main".
 					mszApplication = args[0].Split('.')[0];
-					mszForm = args[0].Split('.')[1];					
+					mszForm = args[0].IndexOf('.') >= 0 ? args[0].Split('.')[1] : string.Empty;
 				}
 				
 				mbCallback = false;
@@ -446,11 +447,12 @@ namespace LanguageForm
 		{
 			try
 			{
+				mbSaveFailed = true;
 				// Populate the dataset with the content from the datagridview
 				LanguageData.Instance.DataTable = (DataTable)mLanguageDataGridView.DataSource;	
 				
 				// Save the content of the dataset back to the XML file
-				LanguageData.Instance.WriteXML();
+				mbSaveFailed = !LanguageData.Instance.WriteXML();
 				
 				// The callback is raised only after a successful write, and only if a handler was
 				// registered through SetCallbackEvent.
@@ -495,6 +497,11 @@ namespace LanguageForm
 				if (saveStatus == DialogResult.Yes)
 				{
 					mFileSaveToolStripMenuItem_Click(sender, e);
+					if (mbSaveFailed)
+					{
+						MessageBox.Show("The changes could not be saved.", "Language Editor");
+						e.Cancel = true;
+					}
 				}
 			}
 			catch(Exception Excp)
