@@ -476,6 +476,7 @@ namespace CustomFrequenciesControl
 
         private void radioButtonCustomFrequency1Line_CheckedChanged(object sender, EventArgs e)
         {
+            UpdateCD(1);
             if (FrequencyDataChanged != null)
             {
                 FrequencyDataChanged(this, e);
@@ -484,6 +485,7 @@ namespace CustomFrequenciesControl
 
         private void radioButtonCustomFrequency2Line_CheckedChanged(object sender, EventArgs e)
         {
+            UpdateCD(2);
             if (FrequencyDataChanged != null)
             {
                 FrequencyDataChanged(this, e);
@@ -492,6 +494,7 @@ namespace CustomFrequenciesControl
 
         private void radioButtonCustomFrequency3Line_CheckedChanged(object sender, EventArgs e)
         {
+            UpdateCD(3);
             if (FrequencyDataChanged != null)
             {
                 FrequencyDataChanged(this, e);
@@ -500,6 +503,7 @@ namespace CustomFrequenciesControl
 
         private void radioButtonCustomFrequency4Line_CheckedChanged(object sender, EventArgs e)
         {
+            UpdateCD(4);
             if (FrequencyDataChanged != null)
             {
                 FrequencyDataChanged(this, e);
@@ -508,6 +512,7 @@ namespace CustomFrequenciesControl
 
         private void radioButtonCustomFrequency5Line_CheckedChanged(object sender, EventArgs e)
         {
+            UpdateCD(5);
             if (FrequencyDataChanged != null)
             {
                 FrequencyDataChanged(this, e);

@@ -33,6 +33,12 @@ namespace Tests.Tabs
             Assert.False(control.IsCheckedCD(1));
             Assert.True(control.SetFrequency(1, 50));
 
+            // Switching a row with CD to sonde drops CD by itself
+            control.EnableCD(3, true);
+            control.SetLineOrSonde(3, CustomFrequencies.LineOrSonde.sonde);
+            Assert.False(control.IsCheckedCD(3));
+            Assert.True(control.SetFrequency(3, 1000));
+
             // 440 Hz asks for permission; answering No moves the row to its minimum
             var timer = new Timer { Interval = 1500 };
             timer.Tick += (s, e) =>
