@@ -174,11 +174,11 @@ namespace CALVERENSoftwareManager
 
 			using AutoResetEvent progressUpdaterEscapeToken = new(false);
 
-			void LaunchDownloadProgressReportsMonitoringThread()
+			Thread LaunchDownloadProgressReportsMonitoringThread()
 			{
 				const byte millisecondsBeforeProgressMonitoringTimeout = 10;
 
-				new Thread(
+				Thread monitoringThread = new Thread(
 					(object? uncastDownloadsProgressDictioanry) =>	// Monitor download progress reported from multi-threaded downloads.
 					{
 						Dictionary<int, Progress> downloadsProgressDictionary = (Dictionary<int, Progress>)uncastDownloadsProgressDictioanry!;
@@ -216,20 +216,24 @@ namespace CALVERENSoftwareManager
 				)
 				{
 					Name = "Download Progress Reports Monitoring Thread"
-				}
-				.Start(
+				};
+				monitoringThread.Start(
 					downloadables.ToDictionary(
 						targetedDownload => targetedDownload.index,
 						targetedDownload => new Progress(0, targetedDownload.DownloadSize)
 					)
 				);
+				return monitoringThread;
 			}
 
 			bool LaunchDownloadJobs()
 			{
-				LaunchDownloadProgressReportsMonitoringThread();
+				Thread progressMonitoringThread = LaunchDownloadProgressReportsMonitoringThread();
 				downloadProgressBar.Invoke(new Action<string>((mainThreadText) => progressLabel.Text = mainThreadText), getTranslation("CALVERENSoftwareManager.SoftwareManagerForm.Downloading", "Downloading..."));
-				bool downloadsSuccessful = downloadables.All(download =>	// Downloads and extracts a file, running the file if it's an executable. Progress bar is updated on main thread and download percentage reported to Download monitoring thread
+				bool downloadsSuccessful;
+				try
+				{
+				downloadsSuccessful = downloadables.All(download =>	// Downloads and extracts a file, running the file if it's an executable. Progress bar is updated on main thread and download percentage reported to Download monitoring thread
 				{
 					string downloadUrl = download.DownloadUrl;
 					string downloadedFilePath = download.DownloadedFilePath;
@@ -243,7 +247,12 @@ namespace CALVERENSoftwareManager
 
 					using WebClient client = new();
 					using AutoResetEvent downloadCompletionWaitToken = new(false);	// Make the thread performing the downloading wait for a file to finish downloading before starting the next download.
-					void ClientFileDownloadCompleted(object? sender, AsyncCompletedEventArgs e) => downloadCompletionWaitToken.Set();
+					bool downloadFailed = false;
+					void ClientFileDownloadCompleted(object? sender, AsyncCompletedEventArgs e)
+					{
+						downloadFailed = e.Error != null || e.Cancelled;
+						downloadCompletionWaitToken.Set();
+					}
 
 					bool StartDownloadAndWaitForCompletion()
 					{
@@ -261,7 +270,7 @@ namespace CALVERENSoftwareManager
 								: false;
 						}
 
-						return downloadCompletionWaitToken.WaitOne();
+						return downloadCompletionWaitToken.WaitOne() && !downloadFailed;
 					}
 
 					client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(
@@ -297,8 +306,12 @@ namespace CALVERENSoftwareManager
 						}
 					}
 				});
-
-				progressUpdaterEscapeToken.Set();
+				}
+				finally
+				{
+					progressUpdaterEscapeToken.Set();
+					progressMonitoringThread.Join();
+				}
 
 				downloadProgressBar.Invoke(new Action<string?>((mainThreadText) => progressLabel.Text = mainThreadText), (object?)null);
 				progressUpdaterEscapeToken.Close();
@@ -318,7 +331,10 @@ namespace CALVERENSoftwareManager
 				int numberOfConfigurationDownloadFunctions = configurationDownloadFunctions.Length;
 				for (int index = 0; index < numberOfConfigurationDownloadFunctions; index++)
 				{
-					configurationDownloadFunctions[index]();
+					if (configurationDownloadFunctions[index]() <= 0)
+					{
+						return false;
+					}
 					reportProgress(new Progress(index + 1, numberOfConfigurationDownloadFunctions));
 				}
 
@@ -371,6 +387,7 @@ namespace CALVERENSoftwareManager
 					string.Empty,
 					build,
 					revision);
+				return 1;
 			}
 			catch (Exception exception)
 			{
@@ -1387,7 +1404,7 @@ namespace CALVERENSoftwareManager
 								localVersion.ActualVersion,
 								(build.HasValue && revision.HasValue) ? new System.Version(major, minor, build.Value, revision.Value) : build.HasValue ? new System.Version(major, minor, build.Value) : new System.Version(major, minor), // Build and revision are not required, set them null or leave them.
 								new DateTime(localVersion.Date.Year, localVersion.Date.Month, localVersion.Date.Day),
-								new DateTime(year, month, day),
+								year == 0 ? DateTime.MinValue : new DateTime(year, month, day),
 								releaseNotes
 							);
 						}
