@@ -348,16 +348,20 @@ namespace CALVERENCommon.CALVERENCalibrationData
                             break;
 
                         // Only the part before the first space is kept, so any time part is
-                        // dropped. A date shorter than 10 characters is taken as having a
-                        // two-digit year, and "20" is inserted before that year. For example,
-                        // "31/12/19 10:00" gives "31/12/19", which becomes "31/12/2019". An item
-                        // shorter than 8 characters throws inside Substring, and the catch below
-                        // then returns false.
+                        // dropped. When a date shorter than 10 characters ends in a two-digit
+                        // year, "20" is inserted before that year. For example,
+                        // "31/12/19 10:00" gives "31/12/19", which becomes "31/12/2019". Any
+                        // other date part is stored as it is.
                         case Token.DATEOFCAL:
                             string datePart = item.Split(new char[] { ' ' })[0];
-                            if (datePart.Length < 10)
+                            int yearStart = datePart.Length;
+                            while (yearStart > 0 && char.IsDigit(datePart[yearStart - 1]))
                             {
-                                this.mCalibrationDate = item.Substring(0, 8).Insert(6, "20");
+                                yearStart--;
+                            }
+                            if (datePart.Length < 10 && datePart.Length - yearStart == 2)
+                            {
+                                this.mCalibrationDate = datePart.Insert(yearStart, "20");
                             }
                             else
                             {

@@ -311,11 +311,17 @@ namespace ValtaVan.CALVERENData
                             break;
 
                         case Token.DATEOFCAL:
-                            // Keeps the first eight characters and inserts "20" before the last
-                            // two. For example, "12/03/15 09:30" becomes "12/03/15" and then
-                            // "12/03/2015". A value shorter than eight characters throws, and the
-                            // parse returns false.
-                            mCalibrationDate = szWord.Substring(0, 8).Insert(6, "20");
+                            // Keeps the part before the first space and, when it ends in a
+                            // two-digit year, inserts "20" before that year. For example,
+                            // "12/03/15 09:30" becomes "12/03/15" and then "12/03/2015". Any
+                            // other date part is stored as it is.
+                            string datePart = szWord.Split(new char[] { ' ' })[0];
+                            int yearStart = datePart.Length;
+                            while (yearStart > 0 && char.IsDigit(datePart[yearStart - 1]))
+                            {
+                                yearStart--;
+                            }
+                            mCalibrationDate = (datePart.Length - yearStart == 2) ? datePart.Insert(yearStart, "20") : datePart;
                             token = Token.NONE;
                             break;
 
