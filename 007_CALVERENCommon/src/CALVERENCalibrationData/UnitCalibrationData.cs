@@ -3,6 +3,7 @@ namespace CALVERENCommon.CALVERENCalibrationData
     using Rentadex.Bellelor.Managers.Desktop.FileManagement;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Runtime.Serialization;
 
@@ -165,7 +166,7 @@ namespace CALVERENCommon.CALVERENCalibrationData
                 writer.WriteLine("\"http://www.w3.org/TR/xhtml1/DTD/xhtml1-strict.dtd\">");
                 writer.WriteLine("<html xmlns=\"http://www.w3.org/1999/xhtml\">");
                 writer.WriteLine("<head>");
-                writer.WriteLine("	<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\">");
+                writer.WriteLine("	<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">");
                 writer.WriteLine("	<link rel=\"stylesheet\" href=\"../Certificate/CalCert_stylesheet.css\" type=\"text/css\">");
                 writer.WriteLine("</head>");
 
@@ -218,10 +219,11 @@ namespace CALVERENCommon.CALVERENCalibrationData
                 DateTime tempDate;
                 // The displayed due date is recomputed as issue date plus one year, replacing the
                 // stored expiry whenever the converted issue date parses. For example, an issue
-                // date of 15/03/2023 gives a due date of 15/03/2024. TryParse uses the current
-                // culture, so a format the culture cannot read falls back to the stored expiry
-                // date.
-                if (DateTime.TryParse(issueDate, out tempDate))
+                // date of 15/03/2023 gives a due date of 15/03/2024. The issue date is parsed in
+                // ddmmyyyy order with a day-first culture, so a date it cannot read falls back to
+                // the stored expiry date.
+                string issueDateDayFirst = CALVERENCommon.CommonData.Date.ConvertStringDateFormat(this.IssueDate, CALVERENCommon.CommonData.DateFormat.ddmmyyyy, CALVERENCommon.CommonData.DateFormat.ddmmyyyy);
+                if (DateTime.TryParse(issueDateDayFirst, CultureInfo.GetCultureInfo("en-GB"), DateTimeStyles.None, out tempDate))
                 {
                     tempDate = tempDate.AddYears(1);
 
