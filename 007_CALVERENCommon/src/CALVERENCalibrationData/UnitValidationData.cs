@@ -241,10 +241,10 @@ namespace CALVERENCommon.CALVERENCalibrationData
                 objFile.WriteLine("\"http://www.w3.org/TR/xhtml1/DTD/xhtml1-strict.dtd\">");
                 objFile.WriteLine("<html xmlns=\"http://www.w3.org/1999/xhtml\">");
                 objFile.WriteLine("<head>");
-                // The declared charset is iso-8859-1, while StreamWriter writes UTF-8 by default.
-                // Non-ASCII text such as translated labels or customer names depends on how a
-                // viewer treats that mismatch.
-                objFile.WriteLine("\t<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\">");
+                // The declared charset is utf-8, matching the encoding StreamWriter writes by
+                // default, so non-ASCII text such as translated labels or customer names shows
+                // as written.
+                objFile.WriteLine("\t<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">");
                 // The stylesheet and logo paths are relative to the written file, so they resolve
                 // only if a "Certificate" folder sits beside the certificate folder.
                 objFile.WriteLine("\t<link rel=\"stylesheet\" href=\"../Certificate/CalCert_stylesheet.css\" type=\"text/css\">");
