@@ -95,7 +95,7 @@ namespace CALVERENCommon.CALVERENConfigData
     /// <summary>
     /// Constructor used for deserialization
     /// </summary>
-    public CALVERENConfigData(SerializationInfo info, StreamingContext ctxt)
+    public CALVERENConfigData(SerializationInfo info, StreamingContext ctxt) : this()
     {
       try
       {
