@@ -204,7 +204,7 @@ namespace CALVERENCommon.CALVERENLoggingData
                 mOperatingMode = 0;
                 mAdditionalData = 0;
                 mLocateFrequency = 0;
-                mLogID.Initialize();
+                mLogID = new byte[4];
                 mSignalStrength = 0;
                 mDepth = 0;
                 mCurrent = 0;
