@@ -256,7 +256,7 @@ namespace CALVERENCommon.CALVERENRegistry
                     // The PreviousUser subkey is opened writable. If it is absent, the copy is
                     // skipped but the temporary tree is still removed.
                     Microsoft.Win32.RegistryKey hTempKey = mCurrentUserKey.OpenSubKey(Path.Combine(szTempProductName, "PreviousUser"), true);
-                    if (hTempKey != null)
+                    if (hTempKey != null && hTempKey.GetValue("") != null)
                     {
                         // The PreviousUser default value replaces whatever Username held before.
                         mUserNameKey.SetValue("", hTempKey.GetValue(""));
