@@ -63,7 +63,7 @@ namespace CALVERENCommon.CALVERENSurveyData
         {
             try
             {
-                this.mType = info.GetByte("Type");
+                this.mType = info.GetUInt32("Type");
                 this.mDepth = info.GetSingle("Depth");
                 this.mSignal = info.GetSingle("Signal");
                 this.mGain = info.GetSingle("Gain");
