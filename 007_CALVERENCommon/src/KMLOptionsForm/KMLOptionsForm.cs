@@ -1115,7 +1115,10 @@ namespace CALVERENCommon.KMLOptionsForm
                 
                 //Precision
                 ComboBoxItem oItem = (ComboBoxItem)mFilterPrecisionComboBox.SelectedItem;
-                CALVERENRegistry.CALVERENRegistry.Instance.SetKmlFilterPrecision(oItem.Tag);
+                if (oItem != null)
+                {
+                    CALVERENRegistry.CALVERENRegistry.Instance.SetKmlFilterPrecision(oItem.Tag);
+                }
                 
                 //Satellites
                 CALVERENRegistry.CALVERENRegistry.Instance.SetKmlFilterSatellites(mFilterSatellitesTrackBar.Value.ToString());
