@@ -347,7 +347,7 @@ namespace CALVERENCommon.LanguageData
 		/// <summary>
 		/// Function to write languages to XML
 		/// </summary>
-		public void WriteXML()
+		public bool WriteXML()
 		{
 			try
 			{
@@ -382,10 +382,12 @@ namespace CALVERENCommon.LanguageData
 					lXml.Write(szFilePath);
 					lXml.Sort(szFilePath);
 				}
+				return true;
 			}
 			catch (Exception ex)
 			{
                 ExceptionLog.ExceptionLog.Instance.Write("LanguageData.WriteXML", ex);
+				return false;
 			}
 		}
 
@@ -398,8 +400,7 @@ namespace CALVERENCommon.LanguageData
 			try
 			{
 				// The CSV is read as code page 1252 and split on commas only. WriteCSV writes
-				// UTF-8 using the culture list separator, so a file exported where that separator
-				// is ";" comes back in as a single column.
+				// UTF-8 with commas as the separator.
 				string[] szFileText = File.ReadAllLines(szFileName, Encoding.GetEncoding(1252));
 				bool bFirstLine = true;
 				
@@ -568,9 +569,9 @@ namespace CALVERENCommon.LanguageData
 					szFileLine += dCol.ColumnName;
 					if (dCol.Ordinal < mDataTable.Columns.Count - 1)
 					{
-						// The separator follows the current culture, while ReadCSV splits only on
-						// commas. Cell text is written without quoting or escaping.
-						szFileLine += CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+						// The separator is always a comma, matching ReadCSV. Cell text is
+						// written without quoting or escaping.
+						szFileLine += ",";
 					}
 					else
 					{
@@ -585,7 +586,7 @@ namespace CALVERENCommon.LanguageData
 						szFileLine += dRow[dCol.Ordinal].ToString();
 						if (dCol.Ordinal < mDataTable.Columns.Count - 1)
 						{
-							szFileLine += CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+							szFileLine += ",";
 						}
 						else
 						{
