@@ -258,7 +258,7 @@ namespace CALVERENCommon.USBInterface
         public const int NOR_ADDRESS_CALIBRATION  = 0x000B0000;
         public const int NOR_ADDRESS_SECTOR_24    = 0x000A8000;
         public const int NOR_ADDRESS_SECTOR_23    = 0x000A0000;
-        public const int NOR_ADDRESS_SECTOR_22    = 0x00980000;
+        public const int NOR_ADDRESS_SECTOR_22    = 0x00098000;
         public const int NOR_ADDRESS_RESERVED_APP = 0x00078000;
         public const int NOR_ADDRESS_USB2         = 0x00058000;
         public const int NOR_ADDRESS_USB1         = 0x00038000;
@@ -559,7 +559,7 @@ namespace CALVERENCommon.USBInterface
 
 					// 0.00390625 is 1/256, so a raw 3072 gives 12.0. The value is written on every
 					// pass, so after 10 rejected sets the last one is still returned.
-					fBattSwMon = 0.00390625f * u32_tempout;
+					fBattSwMon = 0.00390625f * u32_battSwMon;
 
                     #endregion Convert values.
 

@@ -278,12 +278,12 @@ namespace CalverenUsbInterfaceDll
                         case 615:   // battery id: lithium-ion pack
                             resp[3] = 1;
                             return 0;
-                        case 701:   // power supply ADC: nine 10-bit readings; the sixth is the battery (volts x 256)
+                        case 701:   // power supply ADC: nine 10-bit readings; the third is the battery monitor (volts x 256)
                             for (int i = 0; i < 9; i++)
                             {
                                 resp[3 + i] = 512;
                             }
-                            resp[8] = LowBattery ? 640u : 896u;
+                            resp[5] = LowBattery ? 640u : 896u;
                             return 0;
                         case 901:   // EEPROM write: byte count, address, bytes packed little-endian
                             for (uint i = 0; i < cmd[3]; i++)
