@@ -46,6 +46,8 @@ namespace SyteVik
                 Microsoft.Office.Interop.Excel.Application objExcel =
                 new Microsoft.Office.Interop.Excel.Application();
                 objExcel.Visible = false;
+                try
+                {
                 // The target keeps the source folder and base name with only the extension
                 // swapped, so "a/report.csv" becomes "a/report.xlsx" or "a/report.xls".
                 String szSaveAsFileName = szLocation + System.IO.Path.DirectorySeparatorChar + szNewFileName + szExt;
@@ -89,7 +91,11 @@ namespace SyteVik
                     objOpt, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                     objOpt, objOpt, objOpt, objOpt, objOpt);
                 objExcel.Workbooks[1].Close(Type.Missing, Type.Missing, Type.Missing);
+                }
+                finally
+                {
                 objExcel.Quit();
+                }
             }
             catch (System.Exception ex)
             {
@@ -112,6 +118,8 @@ namespace SyteVik
                 // With alerts off, prompts on save or close are suppressed so the hidden instance
                 // never blocks waiting for input.
                 objExcel.DisplayAlerts = false;
+                try
+                {
                 Microsoft.Office.Interop.Excel.Workbook wb = 
                     objExcel.Workbooks.Open(szFileName,Type.Missing,Type.Missing,Type.Missing,
                     Type.Missing,Type.Missing,Type.Missing,Type.Missing,Type.Missing,
@@ -145,7 +153,12 @@ namespace SyteVik
                 // Save writes back in place under the file's own name and format.
                 wb.Save();
                 wb.Close(Type.Missing, Type.Missing, Type.Missing);
+                }
+                finally
+                {
                 objExcel.Quit();
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(objExcel);
+                }
             }
             catch(System.Exception ex)
             {
