@@ -143,7 +143,7 @@ namespace ValtaVan.CALVERENMessage
                 USBInterface.SetCommandMessage(USBMessage.TAG_MESSAGE_LENGTH, USBMessage.MESSAGE_LENGTH_3U32);
                 USBInterface.SetCommandMessage(USBMessage.TAG_MESSAGE_TYPE, USBMessage.ECERT_FLASH_SECTOR_WRITE);
                 USBInterface.SetCommandMessage(USBMessage.TAG_MESSAGE_DATA, (uint)sector);
-                USBInterface.SetCommandMessage(USBMessage.TAG_MESSAGE_DATA + 1, 0);
+                USBInterface.SetCommandMessage(USBMessage.TAG_MESSAGE_DATA + 1, u32StartAddr);
 
                 uint[] u32Data = new uint[24];
                 if (nRetCode != USBMessage.RETURN_CODE_OK)
