@@ -220,7 +220,11 @@ namespace ValtaVan.CALVERENMessage
                     {
                         // Each chunk starts 256 bytes after the previous one, e.g. the third chunk
                         // goes to ulAddress + 512.
-                        EepromMessage.Write(ulAddress + (256 * ulBulkWriteCounter), u8Test, ulTempWordCounter);
+                        iStatus = EepromMessage.Write(ulAddress + (256 * ulBulkWriteCounter), u8Test, ulTempWordCounter);
+                        if (iStatus != 0)
+                        {
+                            return iStatus;
+                        }
                         // Waits 500 ms after every chunk, including the last one, so each write is
                         // spaced from the next.
                         Thread.Sleep(500);
@@ -230,7 +234,7 @@ namespace ValtaVan.CALVERENMessage
                 }
 
                 //-- Write the checksum to the SYVERIO
-                EepromMessage.Write(ulAddress + ulAddressCounter, ulMainFileChecksum);
+                iStatus = EepromMessage.Write(ulAddress + ulAddressCounter, ulMainFileChecksum);
             }
             catch (Exception ex)
             {
