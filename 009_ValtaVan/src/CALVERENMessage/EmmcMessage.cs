@@ -117,8 +117,7 @@ namespace ValtaVan.CALVERENMessage
                 else if (nRetCode == (int)USBMessage.EMMC_ERASE_STILL_BUSY)
                 {
                     // timed out
-                    System.Console.WriteLine("MCSD Erase Sectors Command Operation: COMPLETED");
-                    nRetCode = 0;
+                    System.Console.WriteLine("MCSD Erase Sectors Command Operation: TIMED OUT");
                 }
                 else
                 {
