@@ -73,6 +73,22 @@ namespace Tests.Tabs
         }
 
         [Fact]
+        public void AModuleThatFailsToFlashFailsTheWrite()
+        {
+            ConnectionManager.Instance.UnitHeader.SerialNumber = "10/81PXL-123456";
+            var tab = OpenTab(0, 0);
+            PlacePackage(160);
+            File.Delete(Path.Combine(ApplicationFileManagement.GetFolderPath(FolderType.ApplicationImages), "RD-71K81K", "loc_prd1.bin"));
+            tab.WriteSoftwareToolStripButton.Enabled = true;
+            tab.WriteSoftwareToolStripButton.PerformClick();
+
+            Assert.False(SoftwareData.Instance.Status);
+            var read = new FirmwareVersion();
+            Assert.Equal(0, FirmwareMessage.ReadFirmwareVersion(ref read));
+            Assert.NotEqual(160u, read.OverallVersion);
+        }
+
+        [Fact]
         public void ALowBatteryRefusesTheWrite()
         {
             var before = new FirmwareVersion();

@@ -105,7 +105,12 @@ namespace ValtaVan.CALVERENMessage
                 // Last() depends on the dictionary keeping insertion order, so this reads the
                 // fourth module's (C6742) return code. The languages CRC is written only when that
                 // module returned 0.
-                if (firmwareModuleResults.Last().Value.Item3 == 0)
+                result = firmwareModuleResults[FirmwareModuleType.PrimaryApplication].Item3;
+                if (result == 0)
+                {
+                    result = firmwareModuleResults[FirmwareModuleType.SecondaryApplication].Item3;
+                }
+                if (result == 0 && firmwareModuleResults.Last().Value.Item3 == 0)
                 {
                     // Item1 is the CRC and Item2 is the 16-bit word count that FlashWriteFile
                     // reported for the languages module. Both are 0 if its flash CRC did not match
@@ -511,24 +516,24 @@ namespace ValtaVan.CALVERENMessage
                 }
                 else
                 {
-                    // Any non-zero result counts as success here. Only this first erase decides
-                    // bFlashResult, and the three follow-on erases are not checked.
-                    bFlashResult = FlashSectorErase(u32BaseAddress) != 0;	// the application (3 or 1 x 32K sectors required)
+                    // Only a result of 1 counts as success here, for this erase and each
+                    // follow-on erase.
+                    bFlashResult = FlashSectorErase(u32BaseAddress) == 1;	// the application (3 or 1 x 32K sectors required)
                     if (bApp)
                     {
                         if (bFlashResult)
                         {
                             // Applications span four 32K sectors. At 0x10000 this erases 0x10000
                             // to 0x2FFFF, and at 0x38000 it erases 0x38000 to 0x57FFF.
-                            FlashSectorErase(u32BaseAddress + 0x8000);
+                            bFlashResult = FlashSectorErase(u32BaseAddress + 0x8000) == 1;
                         }
                         if (bFlashResult)
                         {
-                            FlashSectorErase(u32BaseAddress + 0x10000);
+                            bFlashResult = FlashSectorErase(u32BaseAddress + 0x10000) == 1;
                         }
                         if (bFlashResult)
                         {
-                            FlashSectorErase(u32BaseAddress + 0x18000);
+                            bFlashResult = FlashSectorErase(u32BaseAddress + 0x18000) == 1;
                         }
                     }
                 }
@@ -749,6 +754,7 @@ namespace ValtaVan.CALVERENMessage
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("FirmwareMessage.flashWriteFile2", ex);
+                nRetCode = -4;
             }
 
 	        return nRetCode;
