@@ -74,6 +74,11 @@ namespace Tests.Calibration
                 Assert.True(CalibrationData.Instance.Status);
                 Assert.False(CalibrationData.Instance.UnitValidationData.HighFrequencyData.Status);
                 Assert.False(CalibrationData.Instance.UnitValidationData.OverallStatus);
+
+                // An erased reference (all bits set, not a number) fails as well
+                WriteFlashWord(0xB0000, 1600 + 6, 0xFFFFFFFF);
+                new ValidationThread(new ManualResetEvent(false), new ManualResetEvent(false), null).Run();
+                Assert.False(CalibrationData.Instance.UnitValidationData.HighFrequencyData.Status);
             }
             finally
             {

@@ -788,13 +788,19 @@ namespace ValtaVan.CALVERENMessage
 
 
                     // The codec data input is switched off around SendFrequency and back on
-                    // afterwards. Only the result of the final Control(1) call is checked, because
-                    // each assignment overwrites nResult.
+                    // afterwards. The first failing result of the three calls is the one checked.
                     nResult = codecMessage.Control(0);
 
-                    nResult = SendFrequency( fFineFrequency );
+                    if (nResult == 0)
+                    {
+                        nResult = SendFrequency( fFineFrequency );
+                    }
 
-                    nResult = codecMessage.Control(1);
+                    int nCodecOnResult = codecMessage.Control(1);
+                    if (nResult == 0)
+                    {
+                        nResult = nCodecOnResult;
+                    }
 
                     
 
@@ -826,12 +832,19 @@ namespace ValtaVan.CALVERENMessage
                     Thread.Sleep(20);
 
                     // This is the same codec off, send, on sequence as in the high-frequency
-                    // branch, and again only the last result reaches the check below.
+                    // branch, and again the first failing result reaches the check below.
                     nResult = codecMessage.Control(0);
 
-                    nResult = SendFrequency(fFrequency);
+                    if (nResult == 0)
+                    {
+                        nResult = SendFrequency(fFrequency);
+                    }
 
-                    nResult = codecMessage.Control(1);
+                    int nCodecOnResult = codecMessage.Control(1);
+                    if (nResult == 0)
+                    {
+                        nResult = nCodecOnResult;
+                    }
 
                     if (nResult != 0)
                     {
@@ -1038,8 +1051,8 @@ namespace ValtaVan.CALVERENMessage
                 }
 
                 // If a bottom or stored result is 0, these float divisions give Infinity or NaN
-                // rather than throwing. A NaN fails both comparisons, so that case falls into the
-                // pass branch.
+                // rather than throwing. The tests below pass only inside the range, so a NaN falls
+                // into the fail branch.
                 float fHorRatio = freqData.NewHorizontalTopResult / freqData.NewHorizontalBottomResult;
                 float fOldRatio = freqData.OldHorizontalTopResult / freqData.OldHorizontalBottomResult;
 
@@ -1047,7 +1060,7 @@ namespace ValtaVan.CALVERENMessage
                 // The horizontal ratio test compares top/bottom now against top/bottom as stored,
                 // and passes when the quotient lies within 1 ± fToleranceRatio. For example, with
                 // fToleranceRatio 0.001, quotients from 0.999 to 1.001 pass.
-                if (((fHorRatio / fOldRatio) < (1 - fToleranceRatio)) || (( fHorRatio / fOldRatio) > (1 + fToleranceRatio)))
+                if (!(((fHorRatio / fOldRatio) >= (1 - fToleranceRatio)) && (( fHorRatio / fOldRatio) <= (1 + fToleranceRatio))))
                 {
                     strMessage = LanguageData.Instance.GetTagFromName("ValtaVan.ValidationForm.ValidationMessage.FailEcertHorizontalRatio", "Fail eCert™ Horizontal Ratio");
                     SytemMessageData.Instance.Text(strMessage, SytemMessageData.Message.Error);
@@ -1064,8 +1077,8 @@ namespace ValtaVan.CALVERENMessage
                 // Each single-channel test passes when new/old lies within 1 ± fTolerance. For
                 // example, with fTolerance 0.005, a stored value of 2.000 accepts readings from
                 // 1.990 to 2.010.
-                if ((freqData.NewHorizontalTopResult / freqData.OldHorizontalTopResult) < (1 - fTolerance) ||
-                    (freqData.NewHorizontalTopResult / freqData.OldHorizontalTopResult) > (1 + fTolerance))
+                if (!((freqData.NewHorizontalTopResult / freqData.OldHorizontalTopResult) >= (1 - fTolerance) &&
+                    (freqData.NewHorizontalTopResult / freqData.OldHorizontalTopResult) <= (1 + fTolerance)))
                 {
                     strMessage = LanguageData.Instance.GetTagFromName("ValtaVan.ValidationForm.ValidationMessage.FailEcertHorizontalTop", "Fail eCert™ Horizontal Top");
                     SytemMessageData.Instance.Text(strMessage, SytemMessageData.Message.Error);
@@ -1085,8 +1098,8 @@ namespace ValtaVan.CALVERENMessage
 
 
                 bool bHorizontalBottomPass = false;
-                if ((freqData.NewHorizontalBottomResult / freqData.OldHorizontalBottomResult) < (1 - fTolerance) ||
-                     (freqData.NewHorizontalBottomResult / freqData.OldHorizontalBottomResult) > (1 + fTolerance))
+                if (!((freqData.NewHorizontalBottomResult / freqData.OldHorizontalBottomResult) >= (1 - fTolerance) &&
+                     (freqData.NewHorizontalBottomResult / freqData.OldHorizontalBottomResult) <= (1 + fTolerance)))
                 {
                     strMessage = LanguageData.Instance.GetTagFromName("ValtaVan.ValidationForm.ValidationMessage.FailEcertHorizontalBottom", "Fail eCert™ Horizontal Bottom");
                     SytemMessageData.Instance.Text(strMessage, SytemMessageData.Message.Error);
@@ -1103,7 +1116,7 @@ namespace ValtaVan.CALVERENMessage
                 float fRefVerticalRatio = freqData.OldVerticalTopResult / freqData.OldVerticalBottomResult;
 
                 bool bVerticalRatioPass = false;
-                if (((fVerticalRatio / fRefVerticalRatio) < (1 - fToleranceRatio)) || ((fVerticalRatio / fRefVerticalRatio) > (1 + fToleranceRatio)))
+                if (!(((fVerticalRatio / fRefVerticalRatio) >= (1 - fToleranceRatio)) && ((fVerticalRatio / fRefVerticalRatio) <= (1 + fToleranceRatio))))
                 {
                     strMessage = LanguageData.Instance.GetTagFromName("ValtaVan.ValidationForm.ValidationMessage.FailEcertVerticalRatio", "Fail eCert™ Vertical Ratio");
                     SytemMessageData.Instance.Text(strMessage, SytemMessageData.Message.Error);
@@ -1117,8 +1130,8 @@ namespace ValtaVan.CALVERENMessage
                 }
 
                 bool bVerticalTopPass = false;
-                if ((freqData.NewVerticalTopResult / freqData.OldVerticalTopResult) < (1 - fTolerance) ||
-                     (freqData.NewVerticalTopResult / freqData.OldVerticalTopResult) > (1 + fTolerance))
+                if (!((freqData.NewVerticalTopResult / freqData.OldVerticalTopResult) >= (1 - fTolerance) &&
+                     (freqData.NewVerticalTopResult / freqData.OldVerticalTopResult) <= (1 + fTolerance)))
                 {
                     strMessage = LanguageData.Instance.GetTagFromName("ValtaVan.ValidationForm.ValidationMessage.FailEcertVerticalTop", "Fail eCert™ Vertical Top");
                     SytemMessageData.Instance.Text(strMessage, SytemMessageData.Message.Error);
@@ -1132,8 +1145,8 @@ namespace ValtaVan.CALVERENMessage
                 }
 
                 bool bVerticalBottomPass = false;
-                if ((freqData.NewVerticalBottomResult / freqData.OldVerticalBottomResult) < (1 - fTolerance) ||
-                     (freqData.NewVerticalBottomResult / freqData.OldVerticalBottomResult) > (1 + fTolerance))
+                if (!((freqData.NewVerticalBottomResult / freqData.OldVerticalBottomResult) >= (1 - fTolerance) &&
+                     (freqData.NewVerticalBottomResult / freqData.OldVerticalBottomResult) <= (1 + fTolerance)))
                 {
                     strMessage = LanguageData.Instance.GetTagFromName("ValtaVan.ValidationForm.ValidationMessage.FailEcertVerticalBottom", "Fail eCert™ Vertical Bottom");
                     SytemMessageData.Instance.Text(strMessage, SytemMessageData.Message.Error);
@@ -1147,8 +1160,8 @@ namespace ValtaVan.CALVERENMessage
                 }
 
                 bool bM90Pass = false;
-                if ((freqData.NewM90Result / freqData.OldM90Result) < (1 - fTolerance) ||
-                     (freqData.NewM90Result / freqData.OldM90Result) > (1 + fTolerance))
+                if (!((freqData.NewM90Result / freqData.OldM90Result) >= (1 - fTolerance) &&
+                     (freqData.NewM90Result / freqData.OldM90Result) <= (1 + fTolerance)))
                 {
                     strMessage = LanguageData.Instance.GetTagFromName("ValtaVan.ValidationForm.ValidationMessage.FailEcertM90", "Fail eCert™ M90");
                     SytemMessageData.Instance.Text(strMessage, SytemMessageData.Message.Error);
