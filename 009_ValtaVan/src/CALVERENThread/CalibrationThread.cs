@@ -202,9 +202,10 @@ namespace ValtaVan.CALVERENThread
             }
             catch (Exception exc)
             {
-                // Any exception ends the run here without setting Status to false, so only the
-                // early-return paths report failure through Status.
+                // Any exception ends the run here and sets Status to false, so the form does not
+                // treat a partly filled calibration as successful.
                 CALVERENCommon.ExceptionLog.ExceptionLog.Instance.Write("CalibrationThread.Run", exc);
+                CalibrationData.Instance.Status = false;
             }
             finally
             {
