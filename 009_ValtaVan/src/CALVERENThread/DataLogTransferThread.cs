@@ -314,9 +314,9 @@ namespace ValtaVan.CALVERENThread
                     }
                     if (u32CheckSum != u32ChecksumSum)
                     {
-                        // A mismatch sets -5, but parsing still runs and ConvertToRecord
-                        // overwrites nRetCode, so the final code reflects the last record.
+                        // A mismatch returns -5 without parsing the buffer.
                         nRetCode = -5;
+                        return nRetCode;
                     }
 
                     Date serverLogDate = date;
