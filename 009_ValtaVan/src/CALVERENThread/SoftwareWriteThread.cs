@@ -77,20 +77,30 @@ namespace ValtaVan.CALVERENThread
                 if ((ConnectionManager.Instance.UnitHeader.SerialNumber.Contains("/81M") == true) || (ConnectionManager.Instance.UnitHeader.SerialNumber.Contains("/71M") == true))
                 {
                     iResult = FirmwareMessage.WriteFirmware(ConnectionManager.Instance.PCFirmwareVersion, FirmwareMessage.FirmwareType.SevenOrEightThousandOneHundredCalveren);
-                    // The result of WriteFirmware is overwritten here and never checked, so the
-                    // completion message below is shown even if the write fails. The product
+                    // The result of WriteFirmware is kept and checked before the completion
+                    // message below is shown. The product
                     // string passed in is not used by ReadCALVERENFirmwareVersion.
-                    iResult = this.ReadCALVERENFirmwareVersion("SYVERIO-7K18K1CALVEREN");
+                    this.ReadCALVERENFirmwareVersion("SYVERIO-7K18K1CALVEREN");
                 }
                 else if ((ConnectionManager.Instance.UnitHeader.SerialNumber.Contains("/81") == true) || (ConnectionManager.Instance.UnitHeader.SerialNumber.Contains("/71") == true))
                 {
                     iResult = FirmwareMessage.WriteFirmware(ConnectionManager.Instance.PCFirmwareVersion, FirmwareMessage.FirmwareType.SevenOrEightThousandOneHundred);
-                    iResult = this.ReadCALVERENFirmwareVersion("SYVERIO-71K81K");
+                    this.ReadCALVERENFirmwareVersion("SYVERIO-71K81K");
                 }
                 else
                 {
                     iResult = FirmwareMessage.WriteFirmware(ConnectionManager.Instance.PCFirmwareVersion, FirmwareMessage.FirmwareType.SevenOrEightThousandCalveren);
-                    iResult = this.ReadCALVERENFirmwareVersion("M-LOCATOR");
+                    this.ReadCALVERENFirmwareVersion("M-LOCATOR");
+                }
+
+                if (iResult != 0)
+                {
+                    szMessage = LanguageData.Instance.GetTagFromName("ValtaVan.SoftwareForm.SoftwareWriteThread.SoftwareWriteFailed", "Software Write Failed");
+                    SytemMessageData.Instance.Text(szMessage, SytemMessageData.Message.Warning);
+                    SytemMessageData.Instance.Divider(SytemMessageData.Message.Warning);
+
+                    SoftwareData.Instance.Status = false;
+                    return;
                 }
 
                 szMessage = LanguageData.Instance.GetTagFromName("ValtaVan.SoftwareForm.SoftwareWriteThread.SoftwareWriteComplete", "Software Write Complete");
