@@ -180,7 +180,7 @@ namespace ValtaVan.CALVERENThread
 
         /// <summary>
         /// Reads the log count again and then reads logs 1 through that count. The returned code is
-        /// the result of the index read.
+        /// the result of the index read, or the last failing log read.
         /// </summary>
         private int DownloadSurveyDirectory(LocatorProductClassification selectedProduct)
         {
@@ -209,7 +209,11 @@ namespace ValtaVan.CALVERENThread
                 // The loop runs up to and including indexLag, because log indexes start at 1.
                 for (ushort logIndex = 1; logIndex <= indexLag; logIndex++)                  // remember the log index is 1 based not 0 based
                 {
-                    EepromReadLog(date, time, logIndex, selectedProduct);
+                    int logErrorCode = EepromReadLog(date, time, logIndex, selectedProduct);
+                    if (logErrorCode != 0)
+                    {
+                        errorCode = logErrorCode;
+                    }
                 }
 
             }
@@ -312,6 +316,7 @@ namespace ValtaVan.CALVERENThread
             catch (Exception error)
             {
                 ExceptionLog.ExceptionLog.Instance.Write("SurveyReadThread.EepromReadBytes", error);
+                errorCode = ERROR_EEPROM_READ_BLOCK_BYTES;
             }
             return errorCode;
         }
