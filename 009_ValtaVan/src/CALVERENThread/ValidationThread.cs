@@ -20,7 +20,7 @@ namespace ValtaVan.CALVERENThread
 {
     /// <summary>
     /// Runs one validation pass on a worker thread and fills the shared CalibrationData singleton.
-    /// Every early exit except the calibration date check sets Status false with an ErrorMessage,
+    /// Every early exit sets Status false with an ErrorMessage,
     /// and the finally block always reports completion to the form.
     /// </summary>
     public class ValidationThread
@@ -299,13 +299,14 @@ namespace ValtaVan.CALVERENThread
                 {
                     if (String.IsNullOrEmpty(flashCalibrationData.CalibrationDate))
                     {
-                        // An empty calibration date ends the pass here without clearing Status, so
-                        // the result still reads as successful even though the later reads never
-                        // ran.
+                        // An empty calibration date ends the pass here and marks the result failed,
+                        // because the later reads never ran.
+                        CalibrationData.Instance.Status = false;
+                        CalibrationData.Instance.ErrorMessage = "Calibration Date Missing";
                         return;
                     }
                     // ParseExact throws on any format other than dd/MM/yyyy. The catch block logs
-                    // it, but Status stays true.
+                    // it and marks the result failed.
                     dtCalibrationDate = DateTime.ParseExact(flashCalibrationData.CalibrationDate, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
 
@@ -456,6 +457,8 @@ namespace ValtaVan.CALVERENThread
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("ValidationThread.Run", ex);
+                CalibrationData.Instance.Status = false;
+                CalibrationData.Instance.ErrorMessage = "Validation Failed";
             }
             finally
             {
