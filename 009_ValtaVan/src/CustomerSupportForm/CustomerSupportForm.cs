@@ -144,9 +144,10 @@ namespace ValtaVan.CustomerSupportForm
         {
             try
             {
-                // Either an offline web service or a disconnected internet link blocks the send.
+                // An offline web service, a disconnected internet link or a missing support address blocks the send.
                 if ((ConnectionManager.ConnectionManager.Instance.MyWebServiceConnectionStatus == ConnectionManager.ConnectionManager.WebServiceConnectionStatus.Offline)
-                    || (ConnectionManager.ConnectionManager.Instance.MyInternetConnectionStatus == ConnectionManager.ConnectionManager.InternetConnectionStatus.Disconnected))
+                    || (ConnectionManager.ConnectionManager.Instance.MyInternetConnectionStatus == ConnectionManager.ConnectionManager.InternetConnectionStatus.Disconnected)
+                    || String.IsNullOrEmpty(mszSupport))
                 {
                     string sError = LanguageData.Instance.GetTagFromName("ValtaVan.CustomerSupportForm.ErrorSendingEmail",
                                                                          "Error Sending Email");
