@@ -1087,9 +1087,8 @@ namespace ValtaVan.DataLogForm
                     var dataCollectorAlreadyRunning = CALVERENCommon.LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.DataCollectorAlreadyRunning", "Data Collector already running" + Environment.NewLine + Environment.NewLine + "Restart the Data Collector?");
                     var mrwMessage = CALVERENCommon.LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.Text", "LanviTec");
 
-                    // If the user declines the restart, CreateSelectionXML is skipped but a new
-                    // collector is still started below. That collector gets the selection file and
-                    // IsBlackBird from the last write.
+                    // If the user declines the restart, the running collector is left as it is
+                    // and no new collector is started.
                     if (MessageBox.Show(dataCollectorAlreadyRunning, mrwMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         foreach (var process in processes)
@@ -1102,6 +1101,10 @@ namespace ValtaVan.DataLogForm
                         // and another instance starts.
                         Thread.Sleep(2000);
                         this.CreateSelectionXML();
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
 
