@@ -51,14 +51,14 @@ namespace ValtaVan.Diagnostic
 
                 //software assemblies and versions in this installation
                 ExceptionLog.Instance.Write(
-                    string.Join(Environment.NewLine, Directory.GetFiles(CALVERENCommon.ApplicationFileManagement.GetFolderPath(
+                    sMessage + string.Join(Environment.NewLine, Directory.GetFiles(CALVERENCommon.ApplicationFileManagement.GetFolderPath(
                     Rentadex.Bellelor.Managers.Desktop.FileManagement.FolderType.Install),
                     "Version.xml", SearchOption.AllDirectories).Select(file =>
                     {
                         // A file that fails to parse throws here. string.Join consumes the whole
                         // sequence before Write is called, so one bad Version.xml means nothing is
                         // listed and only the exception is logged. Each file gives one "product
-                        // version" line; with no files an empty string is written.
+                        // version" line; with no files only the system lines are written.
                         var v = CALVERENCommon.CommonData.Version.Parse(file);
                         return string.Format("{0} {1}", v.Product, v.ActualVersion);
                     }))
