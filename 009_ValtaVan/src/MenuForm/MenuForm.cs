@@ -1432,7 +1432,7 @@ namespace ValtaVan.MenuForm
 					MenuOption menuOption = (MenuOption)radioButton.Tag;
 
 					// NOTE Now convert the text entry in the options property to the index into it (The value for through radio)
-					int nValue = Utilities.FindTokenIndex(radioButton.Text, menuOption.DefaultOptionsText);
+					int nValue = Utilities.FindTokenIndex(radioButton.Text, LanguageData.Instance.GetTagFromName(menuOption.OptionsLanguageTag, menuOption.DefaultOptionsText));
 
 					// NOTE Pass value to settings class
 					MenuEditorData.Instance.MenuConfigurationValue.SetOptionValue(menuOption.ID, nValue);
