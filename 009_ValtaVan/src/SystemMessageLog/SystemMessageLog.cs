@@ -8,6 +8,7 @@ namespace ValtaVan.SystemMessageLog
     {
         private static SystemMessageLog mInstance = null;
         private string mszFile = "";
+        private bool mbReportingWriteError = false;
         /// <summary>
         /// The singleton accessor for the System Message Log.
         /// </summary>
@@ -31,6 +32,7 @@ namespace ValtaVan.SystemMessageLog
         /// </summary>
         private SystemMessageLog()
         {
+            mInstance = this;
             mszFile = CALVERENCommon.ApplicationFileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.FileManagement.FolderType.SystemMessage);
 
             //Check Directory
@@ -39,8 +41,8 @@ namespace ValtaVan.SystemMessageLog
                 try
                 {
                     // If this fails, the error goes through SytemMessageData, whose Text calls
-                    // back into Instance. That recurses into this constructor again, because
-                    // mInstance is still unset.
+                    // back into Instance. mInstance is already set to this object, so no second
+                    // instance is built.
                     System.IO.Directory.CreateDirectory(mszFile);
                 }
                 catch (System.Exception eCreateFolder)
@@ -98,10 +100,21 @@ namespace ValtaVan.SystemMessageLog
 
                 string szDefault = "Error Writing to System Message Log";
                 string szError = CALVERENCommon.LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.SystemMessageLog.WriteError", szDefault);
-                // A write failure is shown on the pad through Text, which calls Write again. If
-                // the file stays unwritable, each report triggers another failed write.
-                ValtaVan.SystemMessageData.SytemMessageData.Instance.Text(szError, ValtaVan.SystemMessageData.SytemMessageData.Message.Error);
-                ValtaVan.SystemMessageData.SytemMessageData.Instance.Divider(ValtaVan.SystemMessageData.SytemMessageData.Message.Error);
+                // A write failure is shown on the pad through Text, which calls Write again. A
+                // failure while already reporting one is not reported again.
+                if (mbReportingWriteError == false)
+                {
+                    mbReportingWriteError = true;
+                    try
+                    {
+                        ValtaVan.SystemMessageData.SytemMessageData.Instance.Text(szError, ValtaVan.SystemMessageData.SytemMessageData.Message.Error);
+                        ValtaVan.SystemMessageData.SytemMessageData.Instance.Divider(ValtaVan.SystemMessageData.SytemMessageData.Message.Error);
+                    }
+                    finally
+                    {
+                        mbReportingWriteError = false;
+                    }
+                }
             }
         }
     }
