@@ -27,6 +27,9 @@ namespace ValtaVan.UserDetailsForm
         private string mszPrivilege;
         private string mszNotification;
         private string mszMarketingNotification;
+        private string mszRealName;
+        private string mszTelephone;
+        private string mszMobile;
         /// <summary>
         /// Set only by SetUpdateUserEvent. It guards the Invoke on the event, which would throw if
         /// no handler had been added.
@@ -76,6 +79,9 @@ namespace ValtaVan.UserDetailsForm
                 // The last login saved by WriteToRegistry at the end of a save. This is what lets
                 // the form reopen on the same account.
                 CALVERENCommon.CommonData.User user = new CALVERENCommon.CommonData.User();
+                this.mszRealName      = user.mszRealName;
+                this.mszTelephone     = user.mszTelephone;
+                this.mszMobile        = user.mszMobile;
                 user.ReadFromRegistry();
 
                 Boolean result = false;
@@ -271,6 +277,9 @@ namespace ValtaVan.UserDetailsForm
                 this.mszPrivilege = user.Privilege;
                 this.mszNotification = user.Notification;
                 this.mszMarketingNotification = user.MarketingNotification;
+                this.mszRealName = user.mszRealName;
+                this.mszTelephone = user.mszTelephone;
+                this.mszMobile = user.mszMobile;
             }
             catch (Exception exception)
             {
@@ -408,6 +417,9 @@ namespace ValtaVan.UserDetailsForm
                 user.Country       = this.mCountryRichTextBox.Text;
                 user.EcertCount    = this.mszEcertCount;
                 user.Privilege     = this.mszPrivilege;
+                user.mszRealName   = this.mszRealName;
+                user.mszTelephone  = this.mszTelephone;
+                user.mszMobile     = this.mszMobile;
 
                 // The server stores the flags as the strings "ENABLED" and "DISABLED", the same
                 // strings SetUser reads back.
@@ -493,6 +505,7 @@ namespace ValtaVan.UserDetailsForm
                     {
                         ValtaVan.SystemMessageData.SytemMessageData.Instance.Text(szErr, 
                             ValtaVan.SystemMessageData.SytemMessageData.Message.Warning);
+                        return;
                     }
                     else
                     {
@@ -509,6 +522,7 @@ namespace ValtaVan.UserDetailsForm
                     {
                         ValtaVan.SystemMessageData.SytemMessageData.Instance.Text(szErr, 
                             ValtaVan.SystemMessageData.SytemMessageData.Message.Warning);
+                        return;
                     }
                     else
                     {
@@ -552,8 +566,8 @@ namespace ValtaVan.UserDetailsForm
                 // Update Last Login Credentials
                 user.WriteToRegistry();
 
-                // Validation failures and duplicate-address cases returned earlier. Only saves
-                // that reached a web call get as far as the registry write and the callback.
+                // Validation failures, duplicate-address cases and rejected web calls returned
+                // earlier. Only saves the server accepted get as far as the registry write and the callback.
                 if (true == this.mbCallback)
                 {
                     ValtaVan.Event.UserEventArgs userEventArgs = new ValtaVan.Event.UserEventArgs(user);
