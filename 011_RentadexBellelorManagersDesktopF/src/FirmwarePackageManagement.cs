@@ -84,15 +84,19 @@ namespace Rentadex.Bellelor.Managers.Desktop.FileManagement
             // Copies all files from one directory to another directory including its subdirectories, returning the file information objects for the copied files.
             IEnumerable<FileInfo> CopyFiles(DirectoryInfo sourceDirectoryInformation, string targetDirectory)
             {
-                // Copied files in subdirectories are discarded from the result, so only top-level
-                // files of the package are returned. Subfolders are not created before copying
-                // into them, so FileInfo.CopyTo depends on the target path already existing.
+                // Copied files in subdirectories are included in the result. Each target subfolder
+                // is created before copying into it, since FileInfo.CopyTo needs the path to exist.
+                var copiedSubdirectoryFiles = new List<FileInfo>();
                 foreach (var subdirectoryInformation in sourceDirectoryInformation.EnumerateDirectories())
-                    CopyFiles(subdirectoryInformation, Path.Combine(targetDirectory, subdirectoryInformation.Name));
+                {
+                    var targetSubdirectory = Path.Combine(targetDirectory, subdirectoryInformation.Name);
+                    Directory.CreateDirectory(targetSubdirectory);
+                    copiedSubdirectoryFiles.AddRange(CopyFiles(subdirectoryInformation, targetSubdirectory));
+                }
 
                 // ToArray forces the copies to run immediately rather than lazily on enumeration.
                 // Files that failed to copy come back as null from CopyFile and are filtered out.
-                return sourceDirectoryInformation.EnumerateFiles().Select(sourceFileInformation => CopyFile(sourceFileInformation, Path.Combine(targetDirectory, sourceFileInformation.Name))).Where(destinationFileInformation => destinationFileInformation is not null).ToArray();
+                return copiedSubdirectoryFiles.Concat(sourceDirectoryInformation.EnumerateFiles().Select(sourceFileInformation => CopyFile(sourceFileInformation, Path.Combine(targetDirectory, sourceFileInformation.Name))).Where(destinationFileInformation => destinationFileInformation is not null)).ToArray();
             }
 
             // Copies the specified file to the specified destination file path, returning null if the copy operation errors out including after the user chooses to re-attempt copying.

@@ -37,10 +37,13 @@ namespace Tests.Libraries
             Package("target", "OLD", 4, 0, "kept.bin");
             Package("source", "MISSING", 1, 0, "m.bin");
             Package("target", "GONE", 1, 0, "g.bin");
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(root, "source", "MISSING", "lang")).FullName, "l.bin"), "l");
             var copied = FirmwarePackageManagement.SynchronizeTargetFirmwareDirectoryToSource(Path.Combine(root, "source"), Path.Combine(root, "target"), new[] { "NEW", "OLD", "MISSING", "GONE" }, parser).Select(f => f.Name).ToArray();
 
             Assert.Contains("new.bin", copied);
             Assert.Contains("m.bin", copied);
+            Assert.Contains("l.bin", copied);
+            Assert.True(File.Exists(Path.Combine(root, "target", "MISSING", "lang", "l.bin")));
             Assert.False(File.Exists(Path.Combine(root, "target", "NEW", "old.bin")));
             Assert.True(File.Exists(Path.Combine(root, "target", "OLD", "kept.bin")));
             Assert.False(Directory.Exists(Path.Combine(root, "target", "GONE")));
