@@ -131,28 +131,28 @@ namespace CALVERENCommon.CALVERENData
             try
             {
                 int id = 0;
-                int range = 0;
-                int series = 0;
                 int major = 0;
                 int minor = 0;
-                int revision = 0;
-                string name = string.Empty;
-                string date = string.Empty;
-                string context = string.Empty;
-                int? sparta_major;
-                int? sparta_minor;
+                int day = 0;
+                int month = 0;
+                int year = 0;
+                string fileName = string.Empty;
+                string releaseNotes = string.Empty;
+                string message = string.Empty;
+                int? build;
+                int? revision;
 
                 // The locals start at zero or empty only because they are passed by ref. After
                 // this call, the service's values are the ones that count.
-                if (WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", id, ref range, ref series, ref major, ref minor, ref revision, ref name, ref date, ref context, out sparta_major, out sparta_minor) == -1)
+                if (WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", id, ref major, ref minor, ref day, ref month, ref year, ref fileName, ref releaseNotes, ref message, out build, out revision) == -1)
                 {
                     return -1;
                 }
 
-                // Convert.ToByte throws OverflowException for a major or minor outside 0 to 255,
-                // and Convert.ToInt16 throws for a revision outside -32768 to 32767. For example,
-                // a major of 256 lands in the catch and returns -1.
-                Instance.ConfigData.Version = new CALVERENCommon.CommonData.Version(Convert.ToByte(major), Convert.ToByte(minor), Convert.ToInt16(revision), range, series, date, name, "M-CONFIGURATION", "", sparta_major, sparta_minor);
+                // Convert.ToByte throws OverflowException for a day or month outside 0 to 255,
+                // and Convert.ToInt16 throws for a year outside -32768 to 32767. For example,
+                // a day of 256 lands in the catch and returns -1.
+                Instance.ConfigData.Version = new CALVERENCommon.CommonData.Version(Convert.ToByte(day), Convert.ToByte(month), Convert.ToInt16(year), major, minor, releaseNotes, fileName, "M-CONFIGURATION", "", build, revision);
 
                 return 0;
             }

@@ -51,16 +51,16 @@ namespace CALVERENCommon.WebServiceInterface
                 {
                     // get server version info for this product
                     int bit = Utilities.Utilities.Is64BitOperatingSystem() ? 64 : 32;
-                    Int32 versionId = 0;
-                    Int32 internalVersion = 0;
-                    Int32 externalVersion = 0;
-                    Int32 date = 0;
-                    Int32 time = 0;
-                    String link = String.Empty;
-                    String info = String.Empty;
-                    String cleanUpInfo = String.Empty;
-                    int? logoSize, buttonLogoSize;
-                    int r = WebServiceInterface.Instance.GetVersionRecord(v.Product, bit, ref versionId, ref internalVersion, ref externalVersion, ref date, ref time, ref link, ref info, ref cleanUpInfo, out logoSize, out buttonLogoSize);
+                    Int32 major = 0;
+                    Int32 minor = 0;
+                    Int32 day = 0;
+                    Int32 month = 0;
+                    Int32 year = 0;
+                    String fileName = String.Empty;
+                    String releaseNotes = String.Empty;
+                    String message = String.Empty;
+                    int? build, revision;
+                    int r = WebServiceInterface.Instance.GetVersionRecord(v.Product, bit, ref major, ref minor, ref day, ref month, ref year, ref fileName, ref releaseNotes, ref message, out build, out revision);
                     // A result of -1 means the server was unreachable; it ends the whole check at
                     // once, even if earlier products were already compared.
                     if (r == -1)
@@ -72,7 +72,7 @@ namespace CALVERENCommon.WebServiceInterface
                     // Convert.ToByte and Convert.ToInt16 throw OverflowException when a server
                     // value is outside their range (for example an external version of 300); the
                     // catch below then reports no update.
-                    Version szv = new Version(Convert.ToByte(externalVersion), Convert.ToByte(date), Convert.ToInt16(time), versionId, internalVersion, info, link, v.Product, String.Empty, logoSize, buttonLogoSize);
+                    Version szv = new Version(Convert.ToByte(day), Convert.ToByte(month), Convert.ToInt16(year), major, minor, releaseNotes, fileName, v.Product, String.Empty, build, revision);
                     if (szv > v)
                     {
                         isNewer = true;
@@ -105,25 +105,25 @@ namespace CALVERENCommon.WebServiceInterface
                 Version szv = new Version();
                 szv = CALVERENData.CALVERENData.Instance.ConfigData.Version;
 
-                Int32 versionId = 0;
-                Int32 internalVersion = 0;
-                Int32 externalVersion = 0;
-                Int32 date = 0;
-                Int32 time = 0;
-                String link = String.Empty;
-                String info = String.Empty;
-                String cleanUpInfo = String.Empty;
-                int? logoSize, buttonLogoSize;
+                Int32 major = 0;
+                Int32 minor = 0;
+                Int32 day = 0;
+                Int32 month = 0;
+                Int32 year = 0;
+                String fileName = String.Empty;
+                String releaseNotes = String.Empty;
+                String message = String.Empty;
+                int? build, revision;
                 // Passing 0 for the bitness requests the configuration record rather than a 32 or
                 // 64 bit software record.
-                int r = WebServiceInterface.Instance.GetVersionRecord(szv.Product, 0, ref versionId, ref internalVersion, ref externalVersion, ref date, ref time, ref link, ref info, ref cleanUpInfo, out logoSize, out buttonLogoSize);
+                int r = WebServiceInterface.Instance.GetVersionRecord(szv.Product, 0, ref major, ref minor, ref day, ref month, ref year, ref fileName, ref releaseNotes, ref message, out build, out revision);
                 if (r == -1)
                 {
                     // cn't connect to web
                     return false;
                 }
 
-                Version szvSoftwareServer = new Version(Convert.ToByte(externalVersion), Convert.ToByte(date), Convert.ToInt16(time), versionId, internalVersion, info, link, szv.Product, String.Empty, logoSize, buttonLogoSize);
+                Version szvSoftwareServer = new Version(Convert.ToByte(day), Convert.ToByte(month), Convert.ToInt16(year), major, minor, releaseNotes, fileName, szv.Product, String.Empty, build, revision);
                 if (szvSoftwareServer > szv)
                 {
                     isNewer = true;
