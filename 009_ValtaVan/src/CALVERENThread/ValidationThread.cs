@@ -142,8 +142,8 @@ namespace ValtaVan.CALVERENThread
                 // flash reads below do not start until the loop antenna is closed.
                 if (bHasLoop)
                 {
-                    string asAnthann = LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.Text", "SYVERIO Manager");
-                    MessageBox.Show(LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.SetLoopAntennaClose", "Please close the Marker Loop Antenna on the Locator, then press OK"), asAnthann, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    string szCaption = LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.Text", "SYVERIO Manager");
+                    MessageBox.Show(LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.SetLoopAntennaClose", "Please close the Marker Loop Antenna on the Locator, then press OK"), szCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 // CALIBRATION SECTOR
@@ -450,7 +450,7 @@ namespace ValtaVan.CALVERENThread
                         return;
                     }
 
-                    AddAutomaker(u32Data);
+                    AddAutoMarker(u32Data);
                 }
                 return;
             }
@@ -554,7 +554,7 @@ namespace ValtaVan.CALVERENThread
             return false;
         }
 
-        static void AddAutomaker(uint[] u32Data)
+        static void AddAutoMarker(uint[] u32Data)
         {
             var u8Data = CALVERENCommon.Utilities.Utilities.ConvertFromUintArray(u32Data);
             string flash = System.Text.Encoding.ASCII.GetString(u8Data);

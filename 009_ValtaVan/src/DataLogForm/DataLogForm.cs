@@ -1085,11 +1085,11 @@ namespace ValtaVan.DataLogForm
                 else
                 {
                     var dataCollectorAlreadyRunning = CALVERENCommon.LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.DataCollectorAlreadyRunning", "Data Collector already running" + Environment.NewLine + Environment.NewLine + "Restart the Data Collector?");
-                    var mrwMessage = CALVERENCommon.LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.Text", "LanviTec");
+                    var valtaVanMessage = CALVERENCommon.LanguageData.LanguageData.Instance.GetTagFromName("ValtaVan.MessageBox.Text", "LanviTec");
 
                     // If the user declines the restart, the running collector is left as it is
                     // and no new collector is started.
-                    if (MessageBox.Show(dataCollectorAlreadyRunning, mrwMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (MessageBox.Show(dataCollectorAlreadyRunning, valtaVanMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         foreach (var process in processes)
                         {
