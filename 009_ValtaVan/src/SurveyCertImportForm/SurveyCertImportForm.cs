@@ -903,7 +903,7 @@ namespace ValtaVan.SurveyCertImportForm
             }
             catch (Exception exc)
             {
-                ExceptionLog.Instance.Write("LangValtaVanFormuageForm.SetCallbackEvent", exc);
+                ExceptionLog.Instance.Write("SurveyCertImportForm.SetCallbackEvent", exc);
             }
         }
         /// <summary>
