@@ -375,8 +375,9 @@ namespace CALVERENCommon.LanguageData
 					
 					foreach (DataRow dRow in mDataTable.Rows)
 					{
-                        // Every row goes into every language file, so a filtered table overwrites
-                        // the files with just the filtered subset.
+                        // Every row goes into every language file. LanguageXml.Write updates or
+                        // appends each field and removes none, so after a filtered load the
+                        // fields outside the filter keep their texts.
                         lXml.Add(new LanguageTranslation(dRow[0].ToString(), dRow[i].ToString()));
 					}
 					lXml.Write(szFilePath);
