@@ -9,7 +9,7 @@ export MONO_IOMAP=all
 # .exe/.dll named in the command). Source folder: $USB_DEVICE_DIR, by default stubs/UsbDevice/bin/Debug.
 usb_dll="${USB_DEVICE_DIR:-$here/UsbDevice/bin/Debug}/CalverenUsbInterfaceDll.dll"
 if [ -f "$usb_dll" ]; then
-  for d in "$here"/../{009_ValtaVan,001_CALVERENDataCollector,006_CALVERENSoftwareManager,002_BrariVel,tests}/bin/Debug; do
+  for d in "$here"/../{ValtaVan,CALVERENDataCollector,CALVERENSoftwareManager,BrariVel,tests}/bin/Debug; do
     [ -d "$d" ] && cp -f "$usb_dll" "$d/"
   done
   for a in "$@"; do
@@ -47,6 +47,6 @@ fi
 # language files (Languages/Control.xml and Languages/<language>/Language.xml) and stubs/Installer (the KML icon list
 # Png.xml, the simulated locator's firmware package RD-71K81K). ValtaVan's start copies them into the data folder.
 source_dir=/usr/share/Bellelor/CALVEREN
-mkdir -p "$source_dir" && cp -ru "$here/../007_CALVERENCommon/Languages" "$here/Installer/." "$source_dir/"
+mkdir -p "$source_dir" && cp -ru "$here/../CALVERENCommon/Languages" "$here/Installer/." "$source_dir/"
 # --- end installer ---
 "$@"
