@@ -226,44 +226,46 @@ namespace CALVERENDataCollector.OptionsForm
 				bool bChanged = szOldTimeZone != szNewTimeZone;
 
 				if (bChanged)
+				{
 					CALVERENRegistry.Instance.SetTimeZone (szNewTimeZone);
+				}
 
-					TimeZoneInfo tzLocal = TimeZoneInfo.Local;
+				TimeZoneInfo tzLocal = TimeZoneInfo.Local;
 
-					// Looked up again by Id because the combo box keeps only the Id, not the
-					// TimeZoneInfo.
-					foreach (TimeZoneInfo tzi in TimeZoneInfo.GetSystemTimeZones ())
+				// Looked up again by Id because the combo box keeps only the Id, not the
+				// TimeZoneInfo.
+				foreach (TimeZoneInfo tzi in TimeZoneInfo.GetSystemTimeZones ())
+				{
+					if (string.Compare (szNewTimeZone, tzi.Id) == 0)
 					{
-						if (string.Compare (szNewTimeZone, tzi.Id) == 0)
+						// BaseUtcOffset ignores daylight saving. Duration() drops the sign, so
+						// the sign is kept separately. For an offset of -03:30, this gives
+						// "-", 3 and 30, which shows "UTC-03:30".
+						bool bPlus		= tzi.BaseUtcOffset.Ticks > 0;
+						int nHours		= tzi.BaseUtcOffset.Duration().Hours;
+						int nMins		= tzi.BaseUtcOffset.Duration().Minutes;
+
+						// A zero offset shows plain "UTC", so a sign is never shown on zero.
+						if (nHours == 0 && nMins == 0)
 						{
-							// BaseUtcOffset ignores daylight saving. Duration() drops the sign, so
-							// the sign is kept separately. For an offset of -03:30, this gives
-							// "-", 3 and 30, which shows "UTC-03:30".
-							bool bPlus		= tzi.BaseUtcOffset.Ticks > 0;
-							int nHours		= tzi.BaseUtcOffset.Duration().Hours;
-							int nMins		= tzi.BaseUtcOffset.Duration().Minutes;
-
-							// A zero offset shows plain "UTC", so a sign is never shown on zero.
-							if (nHours == 0 && nMins == 0)
-							{
-								mUTCLabel.Text = "UTC";
-							}
-							else
-							{
-								mUTCLabel.Text = string.Format ("UTC{0}{1}:{2}", 
-															    bPlus ? "+" : "-",
-																nHours.ToString ("D2"),
-																nMins.ToString  ("D2"));
-							}
-
-							break;
+							mUTCLabel.Text = "UTC";
 						}
-					}
+						else
+						{
+							mUTCLabel.Text = string.Format ("UTC{0}{1}:{2}", 
+														    bPlus ? "+" : "-",
+															nHours.ToString ("D2"),
+															nMins.ToString  ("D2"));
+						}
 
-					if (bChanged && mbMessageCallback)
-					{
-						mDisplayEvent (this, new EventArgs ());
+						break;
 					}
+				}
+
+				if (bChanged && mbMessageCallback)
+				{
+					mDisplayEvent (this, new EventArgs ());
+				}
             }
             catch (Exception ex)
             {
