@@ -260,6 +260,23 @@ namespace Tests.ValtaVan
         }
 
         [Fact]
+        public void NewTextsLookedUpOnTwoThreadsAtOnceKeepTheCurrentLanguage()
+        {
+            // As a tab's worker thread and the window do when a fresh home meets texts the files lack yet
+            LanguageData.Instance.CreateDataTable("ALL", "ALL");
+            Thread[] threads = Enumerable.Range(0, 2).Select(t => new Thread(() =>
+            {
+                for (int i = 0; i < 20; i++) LanguageData.Instance.GetTagFromName($"Tests.Thread{t}.Text{i}", "Text");
+            })).ToArray();
+            Array.ForEach(threads, thread => thread.Start());
+            Array.ForEach(threads, thread => thread.Join());
+
+            LanguageData.Instance.CreateDataTable("ALL", "ALL");
+            Assert.Equal("English", LanguageData.Instance.CurrentLanguage);
+            Assert.Equal("Text", LanguageData.Instance.GetTagFromName("Tests.Thread1.Text19", "other"));
+        }
+
+        [Fact]
         public void MessagePadShowsCopiesAndClearsTheMessages()
         {
             using (ValtaVanForm form = OpenMainWindow())

@@ -7,6 +7,7 @@ using System.Linq;
 using Rentadex.Bellelor.Managers.Desktop;
 using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace CALVERENCommon.LanguageData
 {
@@ -90,6 +91,7 @@ namespace CALVERENCommon.LanguageData
 		/// <summary>
 		/// Function to get a tag from a given name
 		/// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public string GetTagFromName(string szName, string szDefault)
 		{
 			string szReturnTag = szDefault;
@@ -347,6 +349,7 @@ namespace CALVERENCommon.LanguageData
 		/// <summary>
 		/// Function to write languages to XML
 		/// </summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public bool WriteXML()
 		{
 			try
