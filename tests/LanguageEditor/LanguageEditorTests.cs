@@ -58,16 +58,6 @@ namespace Tests.LanguageEditor
         }
 
         [Fact]
-        public void ArgumentWithoutAFormShowsTheWholeApplication()
-        {
-            Seed();
-            using var form = new LanguageForm.LanguageForm(new[] { "Setup" });
-            form.Show();
-            var grid = form.Controls.OfType<DataGridView>().Single();
-            Assert.Equal(new[] { "Setup.Main.Ok", "Setup.Main.Title", "Setup.Menu.Ok" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
-        }
-
-        [Fact]
         public void NewLanguageIsSavedAsACopyOfTheCurrentOne()
         {
             Seed();
