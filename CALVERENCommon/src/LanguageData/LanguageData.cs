@@ -63,6 +63,7 @@ namespace CALVERENCommon.LanguageData
 		/// </summary>
 		public static LanguageData Instance
 		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			get { if (mInstance == null) { mInstance = new LanguageData(); } return mInstance; }
 		}
 
