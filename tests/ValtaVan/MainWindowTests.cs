@@ -277,6 +277,21 @@ namespace Tests.ValtaVan
         }
 
         [Fact]
+        public void AControlFileCaughtHalfWrittenIsWrittenAgainLater()
+        {
+            // Another program of the family (the software manager started by sign-in) rewrites the file at that moment
+            string control = ApplicationFileManagement.GetFolderPath(FolderType.CommonFolder) + @"\Languages\Control.xml";
+            LanguageData.Instance.CreateDataTable("ALL", "ALL");
+            string written = File.ReadAllText(control);
+            File.WriteAllText(control, string.Empty);
+            LanguageData.Instance.WriteXML();
+            File.WriteAllText(control, written);
+
+            Assert.True(LanguageData.Instance.WriteXML());
+            Assert.Contains("English", File.ReadAllText(control));
+        }
+
+        [Fact]
         public void MessagePadShowsCopiesAndClearsTheMessages()
         {
             using (ValtaVanForm form = OpenMainWindow())

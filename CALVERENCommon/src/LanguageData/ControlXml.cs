@@ -31,7 +31,7 @@ namespace CALVERENCommon.LanguageData
                     return;
                 }
 
-                System.IO.FileStream XmlFileStream = new System.IO.FileStream(szFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                using System.IO.FileStream XmlFileStream = new System.IO.FileStream(szFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 XmlReaderSettings Settings = new XmlReaderSettings();
                 Settings.DtdProcessing = DtdProcessing.Parse;
                 Settings.XmlResolver = null;
@@ -58,7 +58,7 @@ namespace CALVERENCommon.LanguageData
         {
             try
             {
-                XmlTextReader reader = new XmlTextReader(szFile);
+                using XmlTextReader reader = new XmlTextReader(szFile);
                 reader.XmlResolver = null;
                 XmlDocument doc = new XmlDocument();
                 doc.Load(reader);
@@ -83,7 +83,7 @@ namespace CALVERENCommon.LanguageData
         {
             try
             {
-                XmlTextReader reader = new XmlTextReader(szFile);
+                using XmlTextReader reader = new XmlTextReader(szFile);
                 reader.XmlResolver = null;
                 XmlDocument doc = new XmlDocument();
                 doc.Load(reader);

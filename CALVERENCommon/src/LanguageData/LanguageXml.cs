@@ -28,7 +28,7 @@ namespace CALVERENCommon.LanguageData
                 // The list is cleared only once the file is known to exist, so a missing file
                 // keeps the previously loaded entries.
                 mTranslationList.Clear();
-                System.IO.FileStream XmlFileStream = new System.IO.FileStream(szFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                using System.IO.FileStream XmlFileStream = new System.IO.FileStream(szFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 XmlReaderSettings Settings = new XmlReaderSettings();
                 Settings.DtdProcessing = DtdProcessing.Parse;
                 Settings.XmlResolver = null;
@@ -67,7 +67,7 @@ namespace CALVERENCommon.LanguageData
         {
             try
             {
-                XmlTextReader reader = new XmlTextReader(szFile);
+                using XmlTextReader reader = new XmlTextReader(szFile);
                 reader.XmlResolver = null;
                 XmlDocument doc = new XmlDocument();
                 doc.Load(reader);
