@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CALVERENCommon.CALVERENRegistry;
+using CALVERENCommon.WebServiceInterface;
 using CustomFrequenciesControl;
 using ValtaVan.CALVERENData;
 using ValtaVan.CALVERENMessage;
@@ -32,6 +33,29 @@ namespace Tests.Tabs
             using (host)
             {
                 Assert.Contains("RD8100", menu.MenuEditorSelectModelComboBox.Items.Cast<string>());
+            }
+
+            // The download itself, as the tab starts it: each marker mode keeps its own settings
+            new global::ValtaVan.CALVERENThread.CALVERENConfigLoadThread(new System.Threading.ManualResetEvent(false), new System.Threading.ManualResetEvent(false), null).Run();
+            Assert.Contains(CommonData.Instance.ConfigData.MarkerModeData, m => m.AdcSample == 64 && m.RepeatControl == 1);
+
+            // A download the service cannot answer keeps the configuration held before
+            object service = TabTest.Field<object>(WebServiceInterface.Instance, "mWebService");
+            PropertyInfo url = service.GetType().GetProperty("Url");
+            object address = url.GetValue(service);
+            url.SetValue(service, "http://127.0.0.1:1/");
+            try
+            {
+                menu = OpenSetupTab(out host, true);
+                using (host)
+                {
+                    menu.mMenuEditorSelectProductComboBox.SelectedIndex = 1; // the range the download writes
+                    Assert.Contains("RD8100", menu.MenuEditorSelectModelComboBox.Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                url.SetValue(service, address);
             }
         }
 

@@ -64,7 +64,7 @@ namespace CALVERENCommon.CALVERENData
         /// Rebuilds the configuration from the web service tables and writes it to disk, so that
         /// ReadConfigFile can parse it like any other configuration file. Each table reader adds
         /// its rows to the cleared ConfigData. A table that fails to load, returning 0, adds no
-        /// rows, and the write still goes ahead with whatever was collected. An exception anywhere
+        /// rows, and then nothing is written, so the file held before stays. An exception anywhere
         /// is logged and not rethrown, so nothing is written after the failing step.
         /// </summary>
         private void RecoverConfiguration()
@@ -76,45 +76,46 @@ namespace CALVERENCommon.CALVERENData
                 // service rows and written out with them.
                 Instance.ConfigData.Clear();
 
-                // Its -1 result is not checked. If the version record cannot be fetched,
-                // ConfigData keeps whatever Version it had before and the table reads still run.
-                ReadProductVersion();
+                // If the version record cannot be fetched, ConfigData keeps whatever Version it
+                // had before and the table reads still run.
+                bool bLoaded = ReadProductVersion() == 0;
 
-                ReadMenuDBTable();
-                ReadMenuOptionDBTable();
-                ReadMenuPageDBTable();
-                ReadMenuWidgetDBTable();
+                bLoaded &= ReadMenuDBTable() == 1;
+                bLoaded &= ReadMenuOptionDBTable() == 1;
+                bLoaded &= ReadMenuPageDBTable() == 1;
+                bLoaded &= ReadMenuWidgetDBTable() == 1;
 
-                ReadConfigDBTable();
+                bLoaded &= ReadConfigDBTable() == 1;
 
-                ReadConfigModeDBTable();
-                ReadConfigModeLinkDBTable();
+                bLoaded &= ReadConfigModeDBTable() == 1;
+                bLoaded &= ReadConfigModeLinkDBTable() == 1;
 
-                ReadConfigMarkerLinkDBTable();
+                bLoaded &= ReadConfigMarkerLinkDBTable() == 1;
 
-                ReadConfigFeatureLinkDBTable();
+                bLoaded &= ReadConfigFeatureLinkDBTable() == 1;
 
-                ReadConfigAlphanumericDBTable();
-                ReadConfigAntennaModeDBTable();
-                ReadConfigCalibrationFrequencyIndexDBTable();
-                ReadConfigDepthSwitchDBTable();
-                ReadConfigDSPFunctionDBTable();
-                ReadConfigFIRBandwidthDBTable();
-                ReadConfigGradientMethodDBTable();
-                ReadConfigPassiveFunctionDBTable();
-                ReadConfigPowerSwitchDBTable();
-                ReadConfigSignalPathDBTable();
-                ReadConfigSignalUnitsDBTable();
-                ReadConfigSoundDBTable();
-                ReadConfigTransformDBTable();
-                ReadConfigWaveformDBTable();
+                bLoaded &= ReadConfigAlphanumericDBTable() == 1;
+                bLoaded &= ReadConfigAntennaModeDBTable() == 1;
+                bLoaded &= ReadConfigCalibrationFrequencyIndexDBTable() == 1;
+                bLoaded &= ReadConfigDepthSwitchDBTable() == 1;
+                bLoaded &= ReadConfigDSPFunctionDBTable() == 1;
+                bLoaded &= ReadConfigFIRBandwidthDBTable() == 1;
+                bLoaded &= ReadConfigGradientMethodDBTable() == 1;
+                bLoaded &= ReadConfigPassiveFunctionDBTable() == 1;
+                bLoaded &= ReadConfigPowerSwitchDBTable() == 1;
+                bLoaded &= ReadConfigSignalPathDBTable() == 1;
+                bLoaded &= ReadConfigSignalUnitsDBTable() == 1;
+                bLoaded &= ReadConfigSoundDBTable() == 1;
+                bLoaded &= ReadConfigTransformDBTable() == 1;
+                bLoaded &= ReadConfigWaveformDBTable() == 1;
 
-                ReadMarkerDBTable();
-                ReadMarkerModeDBTable();
+                bLoaded &= ReadMarkerDBTable() == 1;
+                bLoaded &= ReadMarkerModeDBTable() == 1;
 
                 // The file is always written under this one product classification, whatever range
-                // the caller asked ReadConfigFile for.
-                Instance.ConfigData.Write(LocatorProductClassification.SevenThousandPlusAndEightThousand);
+                // the caller asked ReadConfigFile for, and only when every table loaded.
+                if (bLoaded)
+                    Instance.ConfigData.Write(LocatorProductClassification.SevenThousandPlusAndEightThousand);
             }
             catch (Exception ex)
             {

@@ -42,10 +42,10 @@ namespace ValtaVan.CALVERENThread
         /// <summary>
         /// Thread entry point. The order matters: the shared data is cleared first, so that the Add
         /// calls below start from empty rather than adding to records from an earlier load. The
-        /// file is written last, so it holds whatever the reads managed to add. Each Read method
-        /// catches and logs its own exceptions and returns 0 or -1 instead of throwing. So one
-        /// failed table does not stop the others, and the file is still written with that table
-        /// empty or partly filled. The return values are not checked here.
+        /// file is written last, and only when every read succeeded. Each Read method catches and
+        /// logs its own exceptions and returns a failure code instead of throwing. So one failed
+        /// table does not stop the others, but it keeps the previous file, which the form then
+        /// reads back.
         /// </summary>
         public void Run()
         {
@@ -57,35 +57,36 @@ namespace ValtaVan.CALVERENThread
                 // Clear the previous Menu Data.
                 CALVERENCommon.CALVERENData.CALVERENData.Instance.ConfigData.Clear();
 
-                ReadProductVersion();
-                ReadMenuDBTable();
-                ReadMenuOptionDBTable();
-                ReadMenuPageDBTable();
-                ReadMenuWidgetDBTable();
-                ReadConfigDBTable();
-                ReadConfigModeDBTable();
-                ReadConfigModeLinkDBTable();
-                ReadConfigMarkerLinkDBTable();
-                ReadConfigFeatureLinkDBTable();
-                ReadConfigAlphanumericDBTable();
-                ReadConfigAntennaModeDBTable();
-                ReadConfigCalibrationFrequencyIndexDBTable();
-                ReadConfigDepthSwitchDBTable();
-                ReadConfigDSPFunctionDBTable();
-                ReadConfigFIRBandwidthDBTable();
-                ReadConfigGradientMethodDBTable();
-                ReadConfigPassiveFunctionDBTable();
-                ReadConfigPowerSwitchDBTable();
-                ReadConfigSignalPathDBTable();
-                ReadConfigSignalUnitsDBTable();
-                ReadConfigSoundDBTable();
-                ReadConfigTransformDBTable();
-                ReadConfigWaveformDBTable();
-                ReadMarkerDBTable();
-                ReadMarkerModeDBTable();
+                bool bLoaded = ReadProductVersion() == 0;
+                bLoaded &= ReadMenuDBTable() == 1;
+                bLoaded &= ReadMenuOptionDBTable() == 1;
+                bLoaded &= ReadMenuPageDBTable() == 1;
+                bLoaded &= ReadMenuWidgetDBTable() == 1;
+                bLoaded &= ReadConfigDBTable() == 1;
+                bLoaded &= ReadConfigModeDBTable() == 1;
+                bLoaded &= ReadConfigModeLinkDBTable() == 1;
+                bLoaded &= ReadConfigMarkerLinkDBTable() == 1;
+                bLoaded &= ReadConfigFeatureLinkDBTable() == 1;
+                bLoaded &= ReadConfigAlphanumericDBTable() == 1;
+                bLoaded &= ReadConfigAntennaModeDBTable() == 1;
+                bLoaded &= ReadConfigCalibrationFrequencyIndexDBTable() == 1;
+                bLoaded &= ReadConfigDepthSwitchDBTable() == 1;
+                bLoaded &= ReadConfigDSPFunctionDBTable() == 1;
+                bLoaded &= ReadConfigFIRBandwidthDBTable() == 1;
+                bLoaded &= ReadConfigGradientMethodDBTable() == 1;
+                bLoaded &= ReadConfigPassiveFunctionDBTable() == 1;
+                bLoaded &= ReadConfigPowerSwitchDBTable() == 1;
+                bLoaded &= ReadConfigSignalPathDBTable() == 1;
+                bLoaded &= ReadConfigSignalUnitsDBTable() == 1;
+                bLoaded &= ReadConfigSoundDBTable() == 1;
+                bLoaded &= ReadConfigTransformDBTable() == 1;
+                bLoaded &= ReadConfigWaveformDBTable() == 1;
+                bLoaded &= ReadMarkerDBTable() == 1;
+                bLoaded &= ReadMarkerModeDBTable() == 1;
 
-                // Write the Menu Data to file.
-                CALVERENCommon.CALVERENData.CALVERENData.Instance.ConfigData.Write(default(CALVERENCommon.LocatorProductClassification));
+                // Write the Menu Data to file, unless a table failed to load.
+                if (bLoaded)
+                    CALVERENCommon.CALVERENData.CALVERENData.Instance.ConfigData.Write(default(CALVERENCommon.LocatorProductClassification));
             }
             catch (Exception e)
             {
@@ -1079,8 +1080,8 @@ namespace ValtaVan.CALVERENThread
                         item.ID = Convert.ToInt32(dataRow[0]);
                         item.ModeID = Convert.ToInt32(dataRow[1]);
                         item.MarkerID = Convert.ToInt32(dataRow[2]);
-                        item.AdcSample = Convert.ToInt32(dataRow[2]);
-                        item.RepeatControl = Convert.ToInt32(dataRow[2]);
+                        item.AdcSample = Convert.ToInt32(dataRow[3]);
+                        item.RepeatControl = Convert.ToInt32(dataRow[4]);
                         CALVERENCommon.CALVERENData.CALVERENData.Instance.ConfigData.AddMarkerModeData(item);
                     }
 
