@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using CALVERENCommon.CALVERENCalibrationData;
 using CALVERENCommon.USBInterface;
 using CalverenUsbInterfaceDll;
 using ValtaVan.CALVERENData;
@@ -84,6 +88,26 @@ namespace Tests.Usb
             uint u32Data = 0;
             Assert.Equal(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_MENU_AND_LOG_MODE, ref u32Data));
             Assert.Equal(0x1234u, u32Data & 0xFFFF);
+        }
+
+        [Fact]
+        public void AReadTheLocatorDoesNotAnswerIsAFailure()
+        {
+            FieldInfo driver = typeof(USBInterface).GetField("mSendCommand", BindingFlags.NonPublic | BindingFlags.Static);
+            uint u32Data = 0;
+            try
+            {
+                driver.SetValue(null, new Func<uint[], uint[], int>((cmd, resp) => 1)); // each command refused
+                List<MarkerCalibrationData> markerCalibration = new List<MarkerCalibrationData>();
+                Assert.NotEqual(0, new CalibrationMessage().ReadMarkerCalibration(ref markerCalibration));
+                driver.SetValue(null, new Func<uint[], uint[], int>((cmd, resp) => throw new System.IO.IOException("unplugged")));
+                Assert.NotEqual(0, EepromMessage.ReadUInt32(EepromMessage.EE_ADR_MENU_AND_LOG_MODE, ref u32Data));
+                Assert.NotEqual(0, EepromMessage.Write(EepromMessage.EE_ADR_MENU_AND_LOG_MODE, 0x1234));
+            }
+            finally
+            {
+                USBInterface.New("CalverenUsbInterfaceDll.dll");
+            }
         }
     }
 }

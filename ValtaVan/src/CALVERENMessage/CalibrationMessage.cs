@@ -191,6 +191,7 @@ namespace ValtaVan.CALVERENMessage
             catch (System.Exception theException)
             {
                 ExceptionLog.Instance.Write("CalibrationMessage.ReadValue", theException);
+                nRetCode = -1;
             }
 
             return nRetCode;
@@ -215,42 +216,41 @@ namespace ValtaVan.CALVERENMessage
                 MarkerCalibrationData lowMarkerCalibrationData = new MarkerCalibrationData();
                 u32Address = u32StartAddress + MARKER_CAL_START_ADDR_LOW_GAIN;
                 lowMarkerCalibrationData.Gain = "Low";
-                // ReadValue results are not checked, so a failed read repeats the previous value
-                // into the next field and the method still returns 0.
-                ReadValue(u32Address, ref u32Value);
+                // A failed read makes the result non-zero, so the callers drop the whole list.
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.Red = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 // A 10 ms pause separates consecutive single-word reads to the device.
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.Blue = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.RedBlue = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.Green = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.Orange = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.Yellow = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.BlackOrange = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.Purple = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 lowMarkerCalibrationData.Natural = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 System.Threading.Thread.Sleep(10);
                 // save calibration Low gain data
@@ -259,39 +259,39 @@ namespace ValtaVan.CALVERENMessage
                 MarkerCalibrationData medMarkerCalibrationData = new MarkerCalibrationData();
                 u32Address = u32StartAddress + MARKER_CAL_START_ADDR_MED_GAIN; // Med cal
                 medMarkerCalibrationData.Gain = "Medium";
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.Red = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.Blue = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.RedBlue = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.Green = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.Orange = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.Yellow = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.BlackOrange = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.Purple = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 medMarkerCalibrationData.Natural = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 System.Threading.Thread.Sleep(10);
                 // save Med calibration data
@@ -300,39 +300,39 @@ namespace ValtaVan.CALVERENMessage
                 MarkerCalibrationData highMarkerCalibrationData = new MarkerCalibrationData();
                 u32Address = u32StartAddress + MARKER_CAL_START_ADDR_HIGH_GAIN;        // High cal
                 highMarkerCalibrationData.Gain = "High";
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.Red = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.Blue = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.RedBlue = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.Green = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.Orange = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.Yellow = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.BlackOrange = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.Purple = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 u32Address += 2;
                 System.Threading.Thread.Sleep(10);
-                ReadValue(u32Address, ref u32Value);
+                nRetCode |= ReadValue(u32Address, ref u32Value);
                 highMarkerCalibrationData.Natural = USBMessage.ConvertToSingle(u32Value).ToString("0.00");
                 System.Threading.Thread.Sleep(10);
                 // save calibration High gain data

@@ -28,7 +28,7 @@ namespace ValtaVan.CALVERENMessage
 
         /// <summary>
         /// Reads one value at ulAddress. If an exception is logged, ulData keeps its incoming
-        /// value.
+        /// value and the result is -1.
         /// </summary>
         public static int Read(UInt32 ulAddress, ref UInt32 ulData)
         {
@@ -64,6 +64,7 @@ namespace ValtaVan.CALVERENMessage
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("EepromMessage.Read", ex);
+                iStatus = -1;
             }
             return iStatus;
         }
@@ -100,6 +101,7 @@ namespace ValtaVan.CALVERENMessage
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("EepromMessage.Read", ex);
+                iStatus = -1;
             }
             return iStatus;
         }
@@ -135,6 +137,7 @@ namespace ValtaVan.CALVERENMessage
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("EepromMessage.Write(uint)", ex);
+                iStatus = -1;
             }
             return iStatus;
         }
@@ -188,6 +191,7 @@ namespace ValtaVan.CALVERENMessage
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("EepromMessage.Write(uint [])", ex);
+                iStatus = -1;
             }
             return iStatus;
         }
@@ -239,6 +243,7 @@ namespace ValtaVan.CALVERENMessage
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("EepromMessage.Write(List<uint>)", ex);
+                iStatus = -1;
             }
             return iStatus;
         }

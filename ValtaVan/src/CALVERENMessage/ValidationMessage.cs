@@ -517,8 +517,7 @@ namespace ValtaVan.CALVERENMessage
         /// This runs one eCert check at the chosen frequency. It reads the stored reference
         /// results, drives the self-test signal, measures five antenna responses and compares them
         /// with the server limits. It sets freqData.Status only when the whole sequence completes.
-        /// Any earlier failure returns the device error code, and an exception returns the last
-        /// code seen, which may be 0.
+        /// Any earlier failure returns the device error code, and an exception returns -1.
         /// </summary>
         public int Send(ValidationMessage.Frequency frequency, ref CALVERENCommon.CALVERENCalibrationData.ValidationFrequencyData freqData )
         {
@@ -876,7 +875,7 @@ namespace ValtaVan.CALVERENMessage
 
                 // These defaults apply only when the server lookup returns -1. A returned value
                 // that cannot be parsed throws from Convert.ToSingle, and the outer catch then
-                // ends Send with the current nResult.
+                // ends Send with -1.
                 float fToleranceRatio = 0.001f;
                 float fTolerance = 0.005f;
 
@@ -1219,6 +1218,7 @@ namespace ValtaVan.CALVERENMessage
             catch (Exception exc)
             {
                 ExceptionLog.Instance.Write("ValidationMessage.Send", exc);
+                nResult = -1;
             }
             return nResult;
         }
