@@ -240,8 +240,8 @@ namespace CALVERENCommon.CALVERENConfigData
         // Open a stream to read the data from.
         using (FileStream stream = new FileStream(szFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         {
-          // Create the binary formatter.
-          BinaryFormatter formatter = new BinaryFormatter();
+          // Create the binary formatter, making only the types a configuration file holds.
+          BinaryFormatter formatter = new BinaryFormatter { Binder = new ConfigDataBinder() };
 
           // An empty file leaves the supplied data unchanged.
           if (stream.Length > 0)
