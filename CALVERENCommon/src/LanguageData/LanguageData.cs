@@ -418,10 +418,10 @@ namespace CALVERENCommon.LanguageData
 				
 				foreach (string szLine in szFileText)
 				{
-					// Quoting is not handled, so a comma inside a translation moves the rest of
-					// the cells one column over. More cells than headers make the indexer throw,
-					// and the outer catch stops the import at that row.
-					string[] singleLine = szLine.Split(new Char [] {','}); //Split via comma
+					// A cell in double quotes, as WriteCSV writes one holding a comma or a quote,
+					// may hold commas. More cells than headers make the indexer throw, and the
+					// outer catch stops the import at that row.
+					string[] singleLine = System.Text.RegularExpressions.Regex.Matches(szLine + ",", "(\"(?:[^\"]|\"\")*\"|[^,]*),").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToArray(); //Split via comma
 
 	                if (bFirstLine)
 	                {
@@ -458,7 +458,7 @@ namespace CALVERENCommon.LanguageData
 									mszLevel1FilterList.Add(szLevel1Text);
 								}
                             }
-	                        dRow[nColumn] = szCell;
+	                        dRow[nColumn] = szCell.Length > 1 && szCell[0] == '"' && szCell[szCell.Length - 1] == '"' ? szCell.Substring(1, szCell.Length - 2).Replace("\"\"", "\"") : szCell;
                             nColumn++;
 	                    }
                         // Duplicate keys break the primary key constraint and end the import at
@@ -574,8 +574,7 @@ namespace CALVERENCommon.LanguageData
 					szFileLine += dCol.ColumnName;
 					if (dCol.Ordinal < mDataTable.Columns.Count - 1)
 					{
-						// The separator is always a comma, matching ReadCSV. Cell text is
-						// written without quoting or escaping.
+						// The separator is always a comma, matching ReadCSV.
 						szFileLine += ",";
 					}
 					else
@@ -588,7 +587,9 @@ namespace CALVERENCommon.LanguageData
 				{
 					foreach (DataColumn dCol in mDataTable.Columns)
 					{
-						szFileLine += dRow[dCol.Ordinal].ToString();
+						// A cell holding a comma or a quote is quoted, its quotes doubled.
+						string szCell = dRow[dCol.Ordinal].ToString();
+						szFileLine += szCell.IndexOfAny(new[] { ',', '"' }) < 0 ? szCell : "\"" + szCell.Replace("\"", "\"\"") + "\"";
 						if (dCol.Ordinal < mDataTable.Columns.Count - 1)
 						{
 							szFileLine += ",";
