@@ -8,6 +8,7 @@ using Rentadex.Bellelor.Managers.Desktop;
 using Rentadex.Bellelor.Managers.Desktop.FileManagement;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 
 namespace CALVERENCommon.LanguageData
 {
@@ -421,7 +422,7 @@ namespace CALVERENCommon.LanguageData
 					// A cell in double quotes, as WriteCSV writes one holding a comma or a quote,
 					// may hold commas. More cells than headers make the indexer throw, and the
 					// outer catch stops the import at that row.
-					string[] singleLine = System.Text.RegularExpressions.Regex.Matches(szLine + ",", "(\"(?:[^\"]|\"\")*\"|[^,]*),").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToArray(); //Split via comma
+					string[] singleLine = Regex.Matches(szLine + ",", "(\"(?:[^\"]|\"\")*\"|[^,]*),").Cast<Match>().Select(m => m.Groups[1].Value).ToArray(); //Split via comma
 
 	                if (bFirstLine)
 	                {
